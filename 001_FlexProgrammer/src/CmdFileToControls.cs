@@ -241,7 +241,7 @@ namespace Flex_Programmer
                             foreach (var kontr in kontroller)
                             {
                                 // Only controls marked as inputs can receive imported values.
-                                if (kontr.kontrollType == Kontroller.EKontrollType.Input)
+                                if (kontr.kontrollType == Kontroller.KontrollType.Bidirectional)
                                 {
                                     // Tag.ToString() needs every input control to carry a non-null
                                     // Tag. Otherwise the exception ends the whole import through

@@ -17,7 +17,7 @@ namespace Flex_Programmer
     {
         public enum StatusType { None, Communication, Connection, Info };
         public enum Status { None, Success, Fail, RxdInfo, TxdInfo, Disconnected, Version, Info, Statusbar2, Popup, Both, SWVersion };
-        public delegate void StatusReport(Status stat, TransferThreadParams param, string Message, Thread thread);
+        public delegate void StatusReport(Status stat, TransferThreadParams param, string Message, Thread thread = null);
         static object lockTaskID = new System.Object();
         static SerialPort2 port = null;
         static public bool runThread = false;
@@ -1380,7 +1380,7 @@ namespace Flex_Programmer
             return true;
         }
 
-        public static bool receiveDataFromFlex(DataProtocol.SUBTYPES type, out Byte[] data, int debug, string filename)
+        public static bool receiveDataFromFlex(DataProtocol.SUBTYPES type, out Byte[] data, int debug, string filename = "")
         {
             // data is always null on return. The received bytes are delivered later in a Success
             // status message.

@@ -149,6 +149,19 @@ namespace Flex_Programmer {
             get { return MessageInclHeader; }
         }
 
+        public byte[] getMessageExklHeader {
+            get { return MessageExklHeader; }
+        }
+
+        /// <summary>
+        /// The frame type for software version "a.b.c.d": major 0 or 2 is the old Flex, any other
+        /// (3 and later) the new one.
+        /// </summary>
+        public TYPES getHeaderTypeFromSWVersion(string swVersion) {
+            string major = swVersion.Split('.')[0];
+            return (major == "0" || major == "2") ? TYPES.Old_Flex : TYPES.New_Flex;
+        }
+
         /// <summary>
         /// Keeps only digits, CR, LF, '*', '#' and 'S' from the payload and drops every other byte
         /// before decoding; returns null when no message has been parsed yet.

@@ -115,9 +115,9 @@ namespace Flex_Programmer
         private bool sendSequence(myTextbox tb, bool writeAll)
         {
             // In write-all mode any non-empty box is sent; otherwise only changed ones.
-            if ((!writeAll && tb.Changed) || (writeAll && !String.IsNullOrEmpty(tb.Text)))
+            if ((!writeAll && tb.isChanged) || (writeAll && !String.IsNullOrEmpty(tb.Text)))
             {
-                FileLogger.logToFile(tb.Name + " c.Text '" + tb.Text+"', changed "+tb.Changed, FileLogger.LOGTYPE.INFO);
+                FileLogger.logToFile(tb.Name + " c.Text '" + tb.Text+"', changed "+tb.isChanged, FileLogger.LOGTYPE.INFO);
                 return true;
             }
 
@@ -127,13 +127,13 @@ namespace Flex_Programmer
         bool controlChanged(myComboBox cb, bool writeAll)
         {
             // Always false in write-all mode.
-            if (cb.Changed && !writeAll && !string.IsNullOrEmpty(cb.Text)) return true;
+            if (cb.isChanged && !writeAll && !string.IsNullOrEmpty(cb.Text)) return true;
             return false;
         }
 
         bool controlChanged(myCheckBox cb, bool writeAll)
         {
-            if (cb.Changed && !writeAll && !string.IsNullOrEmpty(cb.Text)) return true;
+            if (cb.isChanged && !writeAll && !string.IsNullOrEmpty(cb.Text)) return true;
             return false;
         }
     }

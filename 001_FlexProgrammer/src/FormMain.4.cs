@@ -289,7 +289,7 @@ namespace Flex_Programmer
             }
 
             // send EMS command
-            FileLogger.logToFile("EMS " + myCheckBoxEMS.Checked + " " + myCheckBoxEMS.Changed, FileLogger.LOGTYPE.INFO);
+            FileLogger.logToFile("EMS " + myCheckBoxEMS.Checked + " " + myCheckBoxEMS.isChanged, FileLogger.LOGTYPE.INFO);
 
             if (controlChanged(myCheckBoxEMS, writeAll) || (writeAll && (myCheckBoxEMS.CheckState == CheckState.Checked)))
             {
@@ -493,17 +493,17 @@ namespace Flex_Programmer
 
             // When the per-receiver mode is selected, this block is entered even without a change,
             // so every checked receiver is listed again each time.
-            if (controlChanged(mycomboBoxAlarmAcknowledge, writeAll) || mycomboBoxAlarmAcknowledge.Text == Resources.comboBoxAlarmAcknowledgeSpecRec || (writeAll && (mycomboBoxAlarmAcknowledge.Text != Resources.comboBoxAlarmAcknowledgeNormal)))
+            if (controlChanged(mycomboBoxAlarmAcknowledge, writeAll) || mycomboBoxAlarmAcknowledge.Text == Resources.cbAckmodeSpecRec || (writeAll && (mycomboBoxAlarmAcknowledge.Text != Resources.cbAckmodeNormal)))
             {
-                if (mycomboBoxAlarmAcknowledge.Text == Resources.comboBoxAlarmAcknowledgeNormal)
+                if (mycomboBoxAlarmAcknowledge.Text == Resources.cbAckmodeNormal)
                 {
                     cMDList += "#320#\r\n";
                 }
-                else if (mycomboBoxAlarmAcknowledge.Text == Resources.comboBoxAlarmAcknowledgeSimple)
+                else if (mycomboBoxAlarmAcknowledge.Text == Resources.cbAckmodeSimple)
                 {
                     cMDList += "*320#\r\n";
                 }
-                else if (mycomboBoxAlarmAcknowledge.Text == Resources.comboBoxAlarmAcknowledgeDisabled)
+                else if (mycomboBoxAlarmAcknowledge.Text == Resources.cbAckmodeDisabled)
                 {
                     cMDList += "*321#\r\n";
                 }
@@ -511,7 +511,7 @@ namespace Flex_Programmer
                 {
                     cMDList += "*322#\r\n";
                 }
-                else if (mycomboBoxAlarmAcknowledge.Text == Resources.comboBoxAlarmAcknowledgeDtmf)
+                else if (mycomboBoxAlarmAcknowledge.Text == Resources.cbAckmodeDtmf)
                 {
                     // A star or an empty choice sends the bare "*323#". Any other key is appended,
                     // so "5" gives "*323*5#".
@@ -524,7 +524,7 @@ namespace Flex_Programmer
                         cMDList += "*323*" + mycomboBoxChooseDtmf.Text + "#\r\n";
                     }
                 }
-                else if (mycomboBoxAlarmAcknowledge.Text == Resources.comboBoxAlarmAcknowledgeSpecRec)
+                else if (mycomboBoxAlarmAcknowledge.Text == Resources.cbAckmodeSpecRec)
                 {
                     // One "*321*i#" is added per checked receiver, with a zero-based index. For
                     // example, receivers 0 and 3 checked give "*321*0#" and "*321*3#".

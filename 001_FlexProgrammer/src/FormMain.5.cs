@@ -73,27 +73,27 @@ namespace Flex_Programmer
                             // method.
                             return true;
                         case "001":
-                            myTextBoxAlarmReceiver1TfnNumber.VerifyOrSetData(verify, command);
+                            myTextBoxAlarmReceiver1TfnNumber.verifyData(verify, command);
                             continue;
                         case "002":
-                            mytextBoxAlarmReceiver2TfnNumber.VerifyOrSetData(verify, command);
+                            mytextBoxAlarmReceiver2TfnNumber.verifyData(verify, command);
                             continue;
                         case "003":
-                            mytextBoxAlarmReceiver3TfnNumber.VerifyOrSetData(verify, command); 
+                            mytextBoxAlarmReceiver3TfnNumber.verifyData(verify, command); 
                             continue;
                         case "004":
-                            mytextBoxAlarmReceiver4TfnNumber.VerifyOrSetData(verify, command); 
+                            mytextBoxAlarmReceiver4TfnNumber.verifyData(verify, command); 
                             continue;
                         case "005":
-                            mytextBoxAlarmReceiver5TfnNumber.VerifyOrSetData(verify, command); 
+                            mytextBoxAlarmReceiver5TfnNumber.verifyData(verify, command); 
                             continue;
                         case "006":
-                            mytextBoxAlarmReceiver6TfnNumber.VerifyOrSetData(verify, command); 
+                            mytextBoxAlarmReceiver6TfnNumber.verifyData(verify, command); 
                             continue;
                         case "012":
-                            mytextBoxINP2TfnNr.VerifyOrSetData(verify, command); continue;
+                            mytextBoxINP2TfnNr.verifyData(verify, command); continue;
                         case "013":
-                            mytextBoxINP3TfnNr.VerifyOrSetData(verify, command); continue;
+                            mytextBoxINP3TfnNr.verifyData(verify, command); continue;
 
                         // 02x check seem to be redundant, because they can only be #02x#
                         case "020":
@@ -321,11 +321,11 @@ namespace Flex_Programmer
                             }
                             continue;
                         case "091":
-                            myTextboxAlarmIDCode1.VerifyOrSetData(verify, command);
+                            myTextboxAlarmIDCode1.verifyData(verify, command);
                             continue; // character range not studied (opposed to Premiu), possibly #4 to #0#9 as well? 
 
                         case "092":
-                            mytextBoxAlarmIDCode2.VerifyOrSetData(verify, command); 
+                            mytextBoxAlarmIDCode2.verifyData(verify, command); 
                             continue;
                         case "140":
                             if (command.Contains("#140#"))
@@ -368,43 +368,43 @@ namespace Flex_Programmer
                             }
                             continue;
                         case "300":
-                            mytextBoxTestAlarmReceiverTfnNr.VerifyOrSetData(verify, command); continue;
+                            mytextBoxTestAlarmReceiverTfnNr.verifyData(verify, command); continue;
                         case "301":
-                            mytextBoxTestAlarmReceiverIDCode.VerifyOrSetData(verify, command); continue;
+                            mytextBoxTestAlarmReceiverIDCode.verifyData(verify, command); continue;
                         case "302":
-                            mytextBoxTestAlarmReceiver2TfnNr.VerifyOrSetData(verify, command); continue;
+                            mytextBoxTestAlarmReceiver2TfnNr.verifyData(verify, command); continue;
                         case "303":
-                            mytextBoxTestAlarmReceiver2IDCode.VerifyOrSetData(verify, command); continue;
+                            mytextBoxTestAlarmReceiver2IDCode.verifyData(verify, command); continue;
                         case "310":
-                            mytextBoxTechnicalAlarmTfnNr.VerifyOrSetData(verify, command); continue;
+                            mytextBoxTechnicalAlarmTfnNr.verifyData(verify, command); continue;
                         case "311":
-                            mytextBoxTechnicalAlarmIDCode.VerifyOrSetData(verify, command); continue;
+                            mytextBoxTechnicalAlarmIDCode.verifyData(verify, command); continue;
                         case "320":
                             if (command.Contains("#320#"))
                             {
                                 // The 320 to 323 lines all write the single acknowledge combo. The
                                 // last of them in the file decides the final value.
-                                mycomboBoxAlarmAcknowledge.VerifyOrSetData(verify, Resources.comboBoxAlarmAcknowledgeNormal); continue;
+                                mycomboBoxAlarmAcknowledge.VerifyOrSetData(verify, Resources.cbAckmodeNormal); continue;
                             }
                             else
                             {
-                                mycomboBoxAlarmAcknowledge.VerifyOrSetData(verify, Resources.comboBoxAlarmAcknowledgeSimple); continue;
+                                mycomboBoxAlarmAcknowledge.VerifyOrSetData(verify, Resources.cbAckmodeSimple); continue;
                             }
                         case "321":
                             if (command.Contains("#321#"))
                             {
-                                mycomboBoxAlarmAcknowledge.VerifyOrSetData(verify, Resources.comboBoxAlarmAcknowledgeNormal); continue;
+                                mycomboBoxAlarmAcknowledge.VerifyOrSetData(verify, Resources.cbAckmodeNormal); continue;
                             }
                             else
                                 if (command.Contains("*321#"))
                                 {
-                                    mycomboBoxAlarmAcknowledge.VerifyOrSetData(verify, Resources.comboBoxAlarmAcknowledgeDisabled);
+                                    mycomboBoxAlarmAcknowledge.VerifyOrSetData(verify, Resources.cbAckmodeDisabled);
                                     continue;
                                 }
                                 else
                                 {//*321*number#
                                     {
-                                        mycomboBoxAlarmAcknowledge.VerifyOrSetData(verify, Resources.comboBoxAlarmAcknowledgeSpecRec);
+                                        mycomboBoxAlarmAcknowledge.VerifyOrSetData(verify, Resources.cbAckmodeSpecRec);
                                         // For example, "*321*12#" gives mask 12, which is bits 2
                                         // and 3. Saving produces this combined form from
                                         // single-digit lines (see change321toMask).
@@ -417,7 +417,7 @@ namespace Flex_Programmer
                         case "322":      //busy tone
                             if (command.Contains("#322#"))
                             {
-                                mycomboBoxAlarmAcknowledge.VerifyOrSetData(verify, Resources.comboBoxAlarmAcknowledgeNormal);
+                                mycomboBoxAlarmAcknowledge.VerifyOrSetData(verify, Resources.cbAckmodeNormal);
                                 continue;
                             }
                             mycomboBoxAlarmAcknowledge.VerifyOrSetData(verify, Resources.comboBoxAlarmAcknowledgeBusy);
@@ -425,10 +425,10 @@ namespace Flex_Programmer
                         case "323":
                             if (command.Contains("#323#"))
                             {
-                                mycomboBoxAlarmAcknowledge.VerifyOrSetData(verify, Resources.comboBoxAlarmAcknowledgeNormal);
+                                mycomboBoxAlarmAcknowledge.VerifyOrSetData(verify, Resources.cbAckmodeNormal);
                                 continue;
                             }
-                            mycomboBoxAlarmAcknowledge.VerifyOrSetData(verify, Resources.comboBoxAlarmAcknowledgeDtmf);
+                            mycomboBoxAlarmAcknowledge.VerifyOrSetData(verify, Resources.cbAckmodeDtmf);
 
                             if (command.Contains("*323*"))
                             {
@@ -581,10 +581,10 @@ namespace Flex_Programmer
                             }
                             continue;
                         case "640":
-                            mytextBoxEndofAlarmTfnNr.VerifyOrSetData(verify, command);
+                            mytextBoxEndofAlarmTfnNr.verifyData(verify, command);
                             continue;
                         case "641":
-                            mytextBoxEndofAlarmIDCode.VerifyOrSetData(verify, command);
+                            mytextBoxEndofAlarmIDCode.verifyData(verify, command);
                             continue;
                         case "710":
 
@@ -619,14 +619,14 @@ namespace Flex_Programmer
                             }
                             continue;
                         case "800":
-                            mytextBoxInfoAlarmReceiverTfnNr.VerifyOrSetData(verify, command);
+                            mytextBoxInfoAlarmReceiverTfnNr.verifyData(verify, command);
                             continue;
                         case "801":
-                            mytextBoxInfoAlarmReceiverIDCode.VerifyOrSetData(verify, command);
+                            mytextBoxInfoAlarmReceiverIDCode.verifyData(verify, command);
                             continue;
                         case "902":
                             // false forces this field to be set even during a verify pass.
-                            myTextboxEMSSerial.VerifyOrSetData(false, command); //no need 
+                            myTextboxEMSSerial.verifyData(false, command); //no need 
 
                             continue;
                         default:
@@ -810,7 +810,7 @@ namespace Flex_Programmer
             if (bCheckDisabled) { return; }
             // The warning appears only for a non-empty selection that the combo reports as
             // Changed, and only while AlarmTypeWarningGiven is false.
-            if (mycomboBoxAlarmType1.Text != "" && !AlarmTypeWarningGiven && mycomboBoxAlarmType1.Changed)
+            if (mycomboBoxAlarmType1.Text != "" && !AlarmTypeWarningGiven && mycomboBoxAlarmType1.isChanged)
             {
                 InfoHandler.showMessage(Resources.AlarmInputWarning, InfoHandler.TYPES.Warning);
             }

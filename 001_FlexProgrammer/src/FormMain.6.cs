@@ -31,7 +31,7 @@ namespace Flex_Programmer
             // while controls are filled from device data, and only user changes count.
             if (bCheckDisabled == false && 
                 AlarmTypeWarningGiven == false &&
-                mycomboBoxAlarmType2.Changed == true)
+                mycomboBoxAlarmType2.isChanged == true)
             {
                 AlarmTypeWarningGiven = true;
                 InfoHandler.showMessage(Properties.Resources.AlarmInputWarning, InfoHandler.TYPES.Warning);
@@ -555,7 +555,7 @@ namespace Flex_Programmer
             }
             // A changed function or input is sent together with its alarm type, so fakeChanged
             // marks the type combo as changed too.
-            if (mycomboBoxAlarmFunction2.Changed || mycomboBoxAlarmTypeInput2.Changed)
+            if (mycomboBoxAlarmFunction2.isChanged || mycomboBoxAlarmTypeInput2.isChanged)
             {
                 mycomboBoxAlarmType2.fakeChanged = true;
             }
@@ -571,7 +571,7 @@ namespace Flex_Programmer
                     return false;
                 }
             }
-            if (mycomboBoxAlarmFunction3.Changed || mycomboBoxAlarmTypeInput3.Changed)
+            if (mycomboBoxAlarmFunction3.isChanged || mycomboBoxAlarmTypeInput3.isChanged)
             {
                 mycomboBoxAlarmType3.fakeChanged = true;
             }
@@ -596,8 +596,8 @@ namespace Flex_Programmer
                 mycomboBoxBusyToneLenPauseMs.BackColor = COLOR.CHANGED_DATA;
                 mycomboBoxBusyToneLenToneMs.BackColor = COLOR.CHANGED_DATA;
             }
-            if (mycomboBoxBusyToneLenToneMs.Changed ||
-                mycomboBoxBusyToneLenPauseMs.Changed)
+            if (mycomboBoxBusyToneLenToneMs.isChanged ||
+                mycomboBoxBusyToneLenPauseMs.isChanged)
             {
                 mycomboBoxBusyToneMode.fakeChanged = true;
             }

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
 using System.Runtime.CompilerServices;
-using TapiexModem;
+using static Flex_Programmer.TapiexModem;
 using Flex_Programmer.Properties;
 
 namespace Flex_Programmer
@@ -299,7 +299,7 @@ namespace Flex_Programmer
 
 
             // An empty string from Translate means success. Any other text is an error message.
-            string errorMsg = logReader.Translate(fileStreamIn, fileStreamOut);
+            string errorMsg = new logReader().Translate(fileStreamIn, fileStreamOut);
             // Notepad opens only on success with the option checked. Otherwise the message box
             // shows the output path, including after a failed translation.
             if ((errorMsg == "") && checkBoxOpenOutputFile.Checked)
@@ -494,7 +494,7 @@ namespace Flex_Programmer
         private void comboBoxAlarmAcknowledge_SelectedIndexChanged(object sender, EventArgs e)
         {
 
-            if (mycomboBoxAlarmAcknowledge.Text == Resources.comboBoxAlarmAcknowledgeDtmf)
+            if (mycomboBoxAlarmAcknowledge.Text == Resources.cbAckmodeDtmf)
             {
                 mycomboBoxChooseDtmf.Enabled = true;
             }
@@ -503,7 +503,7 @@ namespace Flex_Programmer
                 mycomboBoxChooseDtmf.Enabled = false;
             }
 
-            if (mycomboBoxAlarmAcknowledge.Text == Resources.comboBoxAlarmAcknowledgeDisabled)
+            if (mycomboBoxAlarmAcknowledge.Text == Resources.cbAckmodeDisabled)
             {
                 // ackSemaphore stops the check box handler below from reacting to these
                 // programmatic changes and rewriting the combo box while it is being applied.
@@ -512,7 +512,7 @@ namespace Flex_Programmer
                     ackSemaphore = false;
                     foreach (myCheckBox mybox in listOfNoAckRec)
                     {
-                        mybox.VerifyOrSetData(mycomboBoxAlarmAcknowledge.Changed, CheckState.Checked);
+                        mybox.VerifyOrSetData(mycomboBoxAlarmAcknowledge.isChanged, CheckState.Checked);
                     }
                     ackSemaphore = true;
                 }
@@ -524,7 +524,7 @@ namespace Flex_Programmer
                     ackSemaphore = false;
                     foreach (myCheckBox mybox in listOfNoAckRec)
                     {
-                        mybox.VerifyOrSetData(mycomboBoxAlarmAcknowledge.Changed, CheckState.Unchecked);
+                        mybox.VerifyOrSetData(mycomboBoxAlarmAcknowledge.isChanged, CheckState.Unchecked);
                     }
                     ackSemaphore = true;
                 }
@@ -568,43 +568,43 @@ namespace Flex_Programmer
                 FileLogger.logToFile("checkBoxNoAckXX_CheckedChanged, needVerify " + Verify, FileLogger.LOGTYPE.INFO);
                 if (allchecked == true)
                 {
-                    mycomboBoxAlarmAcknowledge.SelectedItem = Resources.comboBoxAlarmAcknowledgeDisabled;
+                    mycomboBoxAlarmAcknowledge.SelectedItem = Resources.cbAckmodeDisabled;
 
-                    if (mycomboBoxAlarmAcknowledge.Items.Contains(Resources.comboBoxAlarmAcknowledgeSpecRec))
-                        mycomboBoxAlarmAcknowledge.Items.Remove(Resources.comboBoxAlarmAcknowledgeSpecRec);
+                    if (mycomboBoxAlarmAcknowledge.Items.Contains(Resources.cbAckmodeSpecRec))
+                        mycomboBoxAlarmAcknowledge.Items.Remove(Resources.cbAckmodeSpecRec);
 
                 }
                 else if (allunchecked == false)
                 {
-                    if (!mycomboBoxAlarmAcknowledge.Items.Contains(Resources.comboBoxAlarmAcknowledgeSpecRec))
+                    if (!mycomboBoxAlarmAcknowledge.Items.Contains(Resources.cbAckmodeSpecRec))
                     {
-                        mycomboBoxAlarmAcknowledge.Items.Add(Resources.comboBoxAlarmAcknowledgeSpecRec); // Set visible
+                        mycomboBoxAlarmAcknowledge.Items.Add(Resources.cbAckmodeSpecRec); // Set visible
                         // The drop-down width is estimated at 6 pixels per character, for example
                         // a 30-character entry gives 180 pixels.
-                        mycomboBoxAlarmAcknowledge.DropDownWidth = Resources.comboBoxAlarmAcknowledgeSpecRec.Length * 6;
+                        mycomboBoxAlarmAcknowledge.DropDownWidth = Resources.cbAckmodeSpecRec.Length * 6;
                     }
 
                     if (Verify == false)
                     {
                         // Set current data as old data
-                        mycomboBoxAlarmAcknowledge.VerifyOrSetData(Verify, Resources.comboBoxAlarmAcknowledgeSpecRec);
+                        mycomboBoxAlarmAcknowledge.VerifyOrSetData(Verify, Resources.cbAckmodeSpecRec);
                     }
                     else
                     {
-                        mycomboBoxAlarmAcknowledge.SelectedItem = Resources.comboBoxAlarmAcknowledgeSpecRec;
+                        mycomboBoxAlarmAcknowledge.SelectedItem = Resources.cbAckmodeSpecRec;
                     }
                 }
                 else
                 {
-                    if (mycomboBoxAlarmAcknowledge.Items.Contains(Resources.comboBoxAlarmAcknowledgeSpecRec))
+                    if (mycomboBoxAlarmAcknowledge.Items.Contains(Resources.cbAckmodeSpecRec))
                     {
-                        if (mycomboBoxAlarmAcknowledge.SelectedItem.ToString() == Resources.comboBoxAlarmAcknowledgeSpecRec)
+                        if (mycomboBoxAlarmAcknowledge.SelectedItem.ToString() == Resources.cbAckmodeSpecRec)
                         {
                             // The "specific" entry is cleared before it is removed, so the box
                             // does not keep showing an item that no longer exists.
                             mycomboBoxAlarmAcknowledge.VerifyOrSetData(Verify, "");
                         }
-                        mycomboBoxAlarmAcknowledge.Items.Remove(Resources.comboBoxAlarmAcknowledgeSpecRec);
+                        mycomboBoxAlarmAcknowledge.Items.Remove(Resources.cbAckmodeSpecRec);
                     }
                 }
                 ackSemaphore = true;
@@ -752,16 +752,6 @@ namespace Flex_Programmer
             mycomboBoxAlarmFunction3.Enabled = false;
             mycomboBoxAlarmFunction3.VerifyOrSetData(false, String.Empty);
             return;
-        }
-
-        /// <summary>
-        ///    Clean up any resources being used.
-        /// </summary>
-        protected override void Dispose(bool disposing) {
-            if (disposing && (components != null)) {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
     }
 }

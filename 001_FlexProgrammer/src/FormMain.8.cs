@@ -1,9 +1,5 @@
 using System.Collections.Generic;
-using System.Rcl.Devices.Modem;
-using System.Rcl.Devices.Serial;
-using System.Rcl.Protocols.Ecs1000;
 using System.Windows.Forms;
-using System.Rcl.Common;
 
 namespace Flex_Programmer
 {
@@ -52,11 +48,6 @@ namespace Flex_Programmer
     #endregion
 
     #region Controls
-    /// <summary>
-    /// Standard Windows Forms container for non-visual components. Like the control fields below,
-    /// it is null until something assigns it.
-    /// </summary>
-    private System.ComponentModel.IContainer components;
     private System.Windows.Forms.TabControl tabControlMain;
     private System.Windows.Forms.TabPage tabPageSoftware;
     private System.Windows.Forms.TabPage tabPageEoAInfo;

@@ -28,23 +28,23 @@ namespace Flex_Programmer
             // chapter Acknowledge
             sb.Append(@"\b\i Acknowledge\i0 \b0. ");
             sb.Append(@" \line ");
-            sb.Append("The Velvania Flex has a number of different acknowledge-modes to fit different applications. In all modes except the " + Properties.Resources.comboBoxAlarmAcknowledgeDisabled + " mode the Flex will make 10 attempts to call out unless the alarm is acknowledged");
+            sb.Append("The Velvania Flex has a number of different acknowledge-modes to fit different applications. In all modes except the " + Properties.Resources.cbAckmodeDisabled + " mode the Flex will make 10 attempts to call out unless the alarm is acknowledged");
             sb.Append(@" \line ");
             sb.Append(@" \line ");
 
-            sb.Append(@"\b " + Flex_Programmer.Properties.Resources.comboBoxAlarmAcknowledgeNormal);
+            sb.Append(@"\b " + Flex_Programmer.Properties.Resources.cbAckmodeNormal);
             sb.Append(@"\b0");
             sb.Append("  - Use this one for calls to automated alarm receivers using an alarm protocol. Acknowledges and connects duplex (two-way communication) on 4, hangs up on 0");
             sb.Append(@" \line ");
             sb.Append(@" \line ");
 
-            sb.Append(@"\b " + Flex_Programmer.Properties.Resources.comboBoxAlarmAcknowledgeSimple);
+            sb.Append(@"\b " + Flex_Programmer.Properties.Resources.cbAckmodeSimple);
             sb.Append(@"\b0");
             sb.Append("  - Starts in simplex mode (sound from cabin to receiver, but not other way) and plays msg 2 until the first dtmf is received. The unit then connects duplex. Hangs up on * (if it is the first dtmf, * only connects duplex)");
             sb.Append(@" \line ");
             sb.Append(@" \line ");
 
-            sb.Append(@"\b " + Flex_Programmer.Properties.Resources.comboBoxAlarmAcknowledgeDisabled);
+            sb.Append(@"\b " + Flex_Programmer.Properties.Resources.cbAckmodeDisabled);
             sb.Append(@"\b0");
             sb.Append("  - Starts in duplex mode, hangs up on *. ");
             sb.Append(@"\b Warning\b0 ");
@@ -52,7 +52,7 @@ namespace Flex_Programmer
             sb.Append(@" \line ");
             sb.Append(@" \line ");
 
-            sb.Append(@"\b " + Flex_Programmer.Properties.Resources.comboBoxAlarmAcknowledgeDtmf);
+            sb.Append(@"\b " + Flex_Programmer.Properties.Resources.cbAckmodeDtmf);
             sb.Append(@"\b0");
             sb.Append("  - Starts in duplex mode, hangs up on the tone given in the 'DTMF'-box. * is default. If no dtmf is detected during the call, a new call attempt will be made");
             sb.Append(@" \line ");
@@ -440,10 +440,10 @@ namespace Flex_Programmer
 			
 			mycomboBoxAlarmAcknowledge.Items.Clear();
             mycomboBoxAlarmAcknowledge.Items.Add("");
-            mycomboBoxAlarmAcknowledge.Items.Add(Flex_Programmer.Properties.Resources.comboBoxAlarmAcknowledgeNormal);
-            mycomboBoxAlarmAcknowledge.Items.Add(Flex_Programmer.Properties.Resources.comboBoxAlarmAcknowledgeSimple);
-            mycomboBoxAlarmAcknowledge.Items.Add(Flex_Programmer.Properties.Resources.comboBoxAlarmAcknowledgeDisabled);
-            mycomboBoxAlarmAcknowledge.Items.Add(Flex_Programmer.Properties.Resources.comboBoxAlarmAcknowledgeDtmf);
+            mycomboBoxAlarmAcknowledge.Items.Add(Flex_Programmer.Properties.Resources.cbAckmodeNormal);
+            mycomboBoxAlarmAcknowledge.Items.Add(Flex_Programmer.Properties.Resources.cbAckmodeSimple);
+            mycomboBoxAlarmAcknowledge.Items.Add(Flex_Programmer.Properties.Resources.cbAckmodeDisabled);
+            mycomboBoxAlarmAcknowledge.Items.Add(Flex_Programmer.Properties.Resources.cbAckmodeDtmf);
 			
 			mycomboBoxChooseDtmf.Items.Clear();
             mycomboBoxChooseDtmf.Items.Add("");

@@ -12,10 +12,10 @@ namespace Flex_Programmer
 
         private static List<string> comboBoxAlarmAcknowledgeList = new List<string>
         {
-            Properties.Resources.comboBoxAlarmAcknowledgeNormal,
-            Properties.Resources.comboBoxAlarmAcknowledgeSimple,
-            Properties.Resources.comboBoxAlarmAcknowledgeDisabled,
-            Properties.Resources.comboBoxAlarmAcknowledgeDtmf,
+            Properties.Resources.cbAckmodeNormal,
+            Properties.Resources.cbAckmodeSimple,
+            Properties.Resources.cbAckmodeDisabled,
+            Properties.Resources.cbAckmodeDtmf,
             Properties.Resources.comboBoxAlarmAcknowledgeBusy
         };
 

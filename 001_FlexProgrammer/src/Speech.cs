@@ -250,6 +250,56 @@ namespace Flex_Programmer
             return false;       
         }
 
+        /// <summary>
+        /// The speech payload of a Message_1 or Message_2 write: the file converted by sox to
+        /// headerless 8 kHz mono unsigned 8-bit raw, capped at 131052 bytes, behind its length as
+        /// 4 bytes little endian. BaseCall adds the DataProtocol frame. Returns null on failure, with
+        /// the reason in text.
+        /// </summary>
+        public static byte[] FormatSpeechMsg(String FilePath, out String text)
+        {
+            String RawFileName = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            try
+            {
+                outPut = String.Empty;
+                Process p = new Process();
+                p.StartInfo.FileName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "externals", "sox.exe");
+                p.StartInfo.Arguments = @"""" + FilePath + @""" -r 8k -c 1 -u -1 -t raw """ + RawFileName + @"""";
+                p.StartInfo.CreateNoWindow = true;
+                p.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
+                p.StartInfo.UseShellExecute = false;
+                p.StartInfo.RedirectStandardOutput = true;
+                p.StartInfo.RedirectStandardError = true;
+                p.OutputDataReceived += new DataReceivedEventHandler(p_OutputDataReceived);
+                p.ErrorDataReceived += new DataReceivedEventHandler(p_ErrorDataReceived);
+                p.Start();
+                p.BeginOutputReadLine();
+                p.BeginErrorReadLine();
+                p.WaitForExit();
+                if (p.ExitCode > 0 || !File.Exists(RawFileName))
+                {
+                    text = "Sox(" + p.ExitCode + ") :" + outPut;
+                    return null;
+                }
+
+                Byte[] fileBytes = File.ReadAllBytes(RawFileName);
+                int byteLength = Math.Min(fileBytes.Length, 131052);
+                Byte[] destBytes = new Byte[byteLength + 4];
+                System.Buffer.BlockCopy(BitConverter.GetBytes((UInt32)byteLength), 0, destBytes, 0, 4);
+                System.Buffer.BlockCopy(fileBytes, 0, destBytes, 4, byteLength);
+                text = outPut;
+                return destBytes;
+            }
+            catch (Exception ex)
+            {
+                text = ex.Message;
+                return null;
+            }
+            finally
+            {
+                File.Delete(RawFileName);
+            }
+        }
 
         /// <summary>
         /// Called on a thread-pool thread; both handlers append to outPut concurrently without

@@ -112,7 +112,7 @@ namespace Flex_Programmer
             CheckState = CheckState.Unchecked;
         }
 
-        public bool VerifyOrSetData(bool verify, CheckState setting, bool setChanged)
+        public bool VerifyOrSetData(bool verify, CheckState setting, bool setChanged = false)
         {
             setSemaphore = true;
 

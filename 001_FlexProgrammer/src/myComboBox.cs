@@ -133,7 +133,7 @@ namespace Flex_Programmer
             setSemaphore = false;
         }
 
-        public bool VerifyOrSetData(bool verify, string setting, bool setChanged)
+        public bool VerifyOrSetData(bool verify, string setting, bool setChanged = false)
         {
             setSemaphore = true;
 

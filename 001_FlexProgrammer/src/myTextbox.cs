@@ -56,7 +56,7 @@ namespace Flex_Programmer
         /// <param name="seq">Data/response of the serial port</param>
         /// <param name="setChanged">shows whether the data is written or not</param>
         /// <returns></returns>
-        public bool verifyData(bool verify, string seq ,bool setChanged)
+        public bool verifyData(bool verify, string seq ,bool setChanged = false)
         {
             // 'A' becomes 'S' before matching, so a readback holding A compares equal to an entry
             // holding S.

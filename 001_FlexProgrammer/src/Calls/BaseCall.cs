@@ -5,7 +5,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 
 using Flex_Programmer.Helpers;
-using Flex_Programmer.Helpers.Exceptions;
+using static Flex_Programmer.Helpers.Exceptions;
 using Flex_Programmer.ModemOrSerial;
 
 using log4net;
@@ -56,7 +56,7 @@ namespace Flex_Programmer.Calls
         public SerialPort mySerialPort = null;
         public Job myJob = null;
         public string myProgrammingSequences = null;
-        private XModem myXModem;
+        private XModem.XModem myXModem;
 
         private string readFrModem = null;
 
@@ -71,7 +71,7 @@ namespace Flex_Programmer.Calls
         public int numReceivedAcks = 0;
 
         private DataProtocol myDataProtocol = null;
-        private DataProtocol.HEADER_TYPE myHeaderType;
+        private DataProtocol.TYPES myHeaderType;
         private int result;
 
         /// <summary>
@@ -449,7 +449,7 @@ namespace Flex_Programmer.Calls
                             // the same call.
                             if (myXModem == null)
                             {
-                                myXModem = new XModem(mySerialPort);
+                                myXModem = new XModem.XModem(mySerialPort);
                             }
                             myReceivedData = myXModem.XModemReceive();
                             // A null receive or an unparsed message leaves the state unchanged, so
@@ -516,7 +516,7 @@ namespace Flex_Programmer.Calls
                         {
                             if (myXModem == null)
                             {
-                                myXModem = new XModem(mySerialPort);
+                                myXModem = new XModem.XModem(mySerialPort);
                             }
                             myReceivedData = myXModem.XModemReceive();
                             if (myDataProtocol == null)
@@ -621,7 +621,7 @@ namespace Flex_Programmer.Calls
                             }
                             if (myXModem == null)
                             {
-                                myXModem = new XModem(mySerialPort);
+                                myXModem = new XModem.XModem(mySerialPort);
                             }
                             result = myXModem.XmodemTransmit(myDataToSend);
                             // ReadExisting empties whatever arrived after the transfer; the text

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 using System.Windows.Forms;
 
-using Flex_Programmer.Helpers.Exceptions ;
+using static Flex_Programmer.Helpers.Exceptions;
 
 using log4net;
 

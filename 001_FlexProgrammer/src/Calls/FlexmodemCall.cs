@@ -1,6 +1,5 @@
-using Flex_Programmer.Async;
 using Flex_Programmer.Helpers;
-using Flex_Programmer.Helpers.Exceptions;
+using static Flex_Programmer.Helpers.Exceptions;
 using Flex_Programmer.Properties;
 using log4net;
 using System;
@@ -350,7 +349,7 @@ namespace Flex_Programmer.Calls
                 log.Debug("To " + phoneNumberToDial);
 
                 writeSerialPortGotOK(phoneNumberToDial);
-                localState = _callState.WAITING_FIRST_ID;
+                f = _callState.WAITING_FIRST_ID;
 
                 myStateRetries = MAX_RETRIES_CALLOUT;
 
@@ -360,7 +359,7 @@ namespace Flex_Programmer.Calls
                 {
                     checkIsCancelled();
 
-                    switch (localState)
+                    switch (f)
                     {
                         case _callState.WAITING_FIRST_ID:
                             if (myStateRetries > 0)
@@ -385,12 +384,12 @@ namespace Flex_Programmer.Calls
                                 if (myJob.flexID == 0)
                                 {   // get FlexID
                                     sendDTMF("#" + myJob.pinCode + "#");
-                                    localState = _callState.LISTENING_AFTER_PIN;
+                                    f = _callState.LISTENING_AFTER_PIN;
                                 }
                                 else
                                 {
                                     sendDTMF("#" + (int)myJob.flexID);
-                                    localState = _callState.WAITING_SECOND_ID;
+                                    f = _callState.WAITING_SECOND_ID;
                                 }
 
                                 myStateRetries = MAX_RETRIES_LOOP;
@@ -421,7 +420,7 @@ namespace Flex_Programmer.Calls
 
                                     log.Debug("sending pin (#" + myJob.pinCode + "#)");
                                     sendDTMF("#" + myJob.pinCode + "#");
-                                    localState = _callState.LISTENING_AFTER_PIN;
+                                    f = _callState.LISTENING_AFTER_PIN;
                                     myStateRetries = MAX_RETRIES_LOOP;
                                 }
                                 else
@@ -436,7 +435,7 @@ namespace Flex_Programmer.Calls
                             {
                                 log.Debug("2 TO - sending #" + myJob.pinCode + "#");
                                 sendDTMF("#" + myJob.pinCode + "#");
-                                localState = _callState.LISTENING_AFTER_PIN;
+                                f = _callState.LISTENING_AFTER_PIN;
                                 myStateRetries = MAX_RETRIES_LOOP;
                                 continue;
                             }
@@ -458,7 +457,7 @@ namespace Flex_Programmer.Calls
                                         gotDigits.Contains("7") ||
                                         gotDigits.Contains("*"))
                                     {
-                                        localState = _callState.GETTING_SW_VERSION;
+                                        f = _callState.GETTING_SW_VERSION;
                                         myStateRetries = MAX_RETRIES_LOOP;
                                     }
                                     else
@@ -518,7 +517,7 @@ namespace Flex_Programmer.Calls
                                         // away.
                                         if (m.Groups[1].Value == "4")
                                         {
-                                            localState = _callState.GET_UID;
+                                            f = _callState.GET_UID;
                                             myStateRetries = MAX_RETRIES_LOOP;
                                         }
                                         else
@@ -526,7 +525,7 @@ namespace Flex_Programmer.Calls
                                             toGuiEvent = new ToGuiEvent();
                                             toGuiEvent.guiEventType = GUIEVENTTYPE.STATE_READY;
                                             TapiexSingleton.TModemInstance.toGUIEventQueue.TryAdd(toGuiEvent);
-                                            localState = _callState.READY;
+                                            f = _callState.READY;
                                             myStateRetries = MAX_RETRIES_LOOP;
                                         }
                                     }
@@ -539,7 +538,7 @@ namespace Flex_Programmer.Calls
                                 toGuiEvent = new ToGuiEvent();
                                 toGuiEvent.guiEventType = GUIEVENTTYPE.GOT_SWVERSION_FAILED;
                                 TapiexSingleton.TModemInstance.toGUIEventQueue.TryAdd(toGuiEvent);
-                                localState = _callState.READY;
+                                f = _callState.READY;
                                 myStateRetries = MAX_RETRIES_LOOP;
                             }
                             break;
@@ -584,7 +583,7 @@ namespace Flex_Programmer.Calls
                                         toGuiEvent = new ToGuiEvent();
                                         toGuiEvent.guiEventType = GUIEVENTTYPE.STATE_READY;
                                         TapiexSingleton.TModemInstance.toGUIEventQueue.TryAdd(toGuiEvent);
-                                        localState = _callState.READY;
+                                        f = _callState.READY;
                                     }
                                 }
                             }
@@ -594,7 +593,7 @@ namespace Flex_Programmer.Calls
                                 toGuiEvent.guiEventType = GUIEVENTTYPE.STATE_READY;
                                 TapiexSingleton.TModemInstance.toGUIEventQueue.TryAdd(toGuiEvent);
 
-                                localState = _callState.READY;
+                                f = _callState.READY;
                                 myStateRetries = MAX_RETRIES_LOOP;
                             }
                             break;
@@ -636,7 +635,7 @@ namespace Flex_Programmer.Calls
                                         toGuiEvent.numberOfAcks = numReceivedAcks;
                                         toGuiEvent.numberOfSequences = numSeqToSend;
                                         TapiexSingleton.TModemInstance.toGUIEventQueue.TryAdd(toGuiEvent);
-                                        localState = _callState.VERIFY_CONFIG;
+                                        f = _callState.VERIFY_CONFIG;
                                         myStateRetries = MAX_RETRIES_LOOP;
                                         myReceivedProgSequences.Length = 0;
                                         sendDTMF(CPC.makeCPCPackage("C09*993#", true));
@@ -715,12 +714,12 @@ namespace Flex_Programmer.Calls
                                     if (cpcStringAfterCheck.StartsWith("09*000"))
                                     {
                                         toGuiEvent = new ToGuiEvent();
-                                        if (localState == _callState.READ_CONFIG)
+                                        if (f == _callState.READ_CONFIG)
                                         {
                                             toGuiEvent.guiEventType = GUIEVENTTYPE.READ_FINISHED;
                                         }
 
-                                        if (localState == _callState.VERIFY_CONFIG)
+                                        if (f == _callState.VERIFY_CONFIG)
                                         {
                                             toGuiEvent.guiEventType = GUIEVENTTYPE.VERIFY_FINISHED;
                                         }
@@ -731,7 +730,7 @@ namespace Flex_Programmer.Calls
                                         
                                         // Ending with CONNECT lets READY poll the GUI queue again.
                                         myJob.jobType = JOBTYPE.CONNECT;
-                                        localState = _callState.READY;
+                                        f = _callState.READY;
                                     }
                                     else
                                     {
@@ -767,7 +766,7 @@ namespace Flex_Programmer.Calls
                                 {   // Didn't get any answers 
                                     // No replies at all: report whatever was gathered so far as a
                                     // failed read or verify, and go back to READY.
-                                    if (localState == _callState.READ_CONFIG)
+                                    if (f == _callState.READ_CONFIG)
                                     {
                                         toGuiEvent = new ToGuiEvent(GUIEVENTTYPE.READ_FAILED);
                                     }
@@ -781,7 +780,7 @@ namespace Flex_Programmer.Calls
                                     toGuiEvent.partialProgSequences = myPartialSequences;
                                     TapiexSingleton.TModemInstance.toGUIEventQueue.TryAdd(toGuiEvent);
 
-                                    localState = _callState.READY;
+                                    f = _callState.READY;
                                     myStateRetries = MAX_RETRIES_LOOP;
                                 }
                             }
@@ -866,7 +865,7 @@ namespace Flex_Programmer.Calls
                         sendDTMF(CPC.makeCPCPackage("C09*993#", true));
 
                         myReceivedProgSequences.Length = 0;
-                        localState = _callState.READ_CONFIG;
+                        f = _callState.READ_CONFIG;
                         myLastSeqOk = true;
                         return true;
 
@@ -875,7 +874,7 @@ namespace Flex_Programmer.Calls
                         // at READY.
                         if (gotFromQueue.programmingSequence != null)
                         {
-                            localState = _callState.WRITE_TO_FLEX;
+                            f = _callState.WRITE_TO_FLEX;
                             numReceivedAcks = 0;
                             numSeqToSend = 0;
                             // Splits on either CR or LF, so CRLF text gives empty items between
@@ -888,7 +887,7 @@ namespace Flex_Programmer.Calls
                     case JOBTYPE.VERIFY:
                         log.Info("VERIFY-job in fromGUIJobQueue");
                         myReceivedProgSequences.Length = 0;
-                        localState = _callState.VERIFY_CONFIG;
+                        f = _callState.VERIFY_CONFIG;
                         myLastSeqOk = true;
                         return true;
 

@@ -1,5 +1,5 @@
 using Flex_Programmer.Helpers;
-using Flex_Programmer.Helpers.Exceptions;
+using static Flex_Programmer.Helpers.Exceptions;
 using Flex_Programmer.Properties;
 using log4net;
 using System;
@@ -205,7 +205,7 @@ namespace Flex_Programmer.Calls
                     connectFlex(myJob);
                     log.Debug("after connectFlex");
 
-                    callState = _callState.CONNECTED;
+                    f = _callState.CONNECTED;
                     // Stops when the budget runs out or the port closes. Because of the
                     // post-decrement, COUNTER ends at -1 only when the budget ran out.
                     while (COUNTER-- > 0 && mySerialPort.IsOpen)

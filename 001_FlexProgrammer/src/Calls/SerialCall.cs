@@ -3,7 +3,7 @@ using System.IO.Ports;
 using Flex_Programmer.Helpers;
 using log4net;
 using System.Reflection;
-using Flex_Programmer.Helpers.Exceptions;
+using static Flex_Programmer.Helpers.Exceptions;
 using Flex_Programmer.Properties;
 namespace Flex_Programmer.Calls
 {
@@ -146,7 +146,7 @@ namespace Flex_Programmer.Calls
                     if (myJob == null)
                         throw new CalloutFailedException("myJob == null");
                     connectFlex(myJob);
-                    callState = _callState.GETTING_SW_VERSION;
+                    f = _callState.GETTING_SW_VERSION;
                     while (COUNTER-- > 0 && mySerialPort.IsOpen)
                     {
                         checkIsCancelled();

@@ -1,6 +1,6 @@
 using Flex_Programmer.Helpers;
-using Flex_Programmer.Helpers.Exceptions;
-using Flex_Programmer.ModemOrSerial.DataProtocol;
+using static Flex_Programmer.Helpers.Exceptions;
+using static Flex_Programmer.DataProtocol;
 using log4net;
 using System;
 using System.Collections.Generic;
@@ -831,7 +831,7 @@ namespace Flex_Programmer.Calls
 						myFlexversion = GetFlexVersion(tapiexevent.gatheredDigits);
 						log.Debug("HandleOnGatherDigitsTerminated() Flex version: " + myFlexversion);
 
-						if (myJob.flexID == FLEXID.ID0)
+						if (myJob.flexID == FLEXID.NONE)
 						{
 							myDTMFSendRec.enQueueDTMFTask("#" + myJob.pinCode + "#");
 							myDTMFSendRec.ListenForDTMF(4, "*");
@@ -1198,7 +1198,7 @@ namespace Flex_Programmer.Calls
 					{
 						// An ID0 unit that stays silent is assumed to be a new unit, and the PIN
 						// is sent anyway.
-						if (myJob.flexID == FLEXID.ID0)
+						if (myJob.flexID == FLEXID.NONE)
 						{
 							// Flex did not give id, assume new flex
 							if (myFlexversion == _flexversion.UNKNOWN)

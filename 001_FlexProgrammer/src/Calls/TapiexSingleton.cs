@@ -270,6 +270,21 @@ namespace Flex_Programmer.Calls
 
     }
 
+    /// <summary>
+    /// Creates the TapiEx control and attaches the handlers that turn its events into queue
+    /// events.
+    /// </summary>
+    private void InitiateTapiex()
+    {
+      m_Tapiex = new TAPIExCtl();
+      m_Tapiex.OnIdle += M_Tapiex_OnIdle;
+      m_Tapiex.OnBusy += M_Tapiex_OnBusy;
+      m_Tapiex.OnDisconnected += M_Tapiex_OnDisConnected;
+      m_Tapiex.OnDebug += M_Tapiex_OnDebug;
+      m_Tapiex.OnGenerateComplete += Tapiex_OnGenerateComplete;
+      m_Tapiex.OnGatherDigitsTerminated += Tapiex_OnGatherDigitsTerminated;
+    }
+
     public enum _linestatus
     {
       NULL,

@@ -3,14 +3,6 @@ using System.Collections.Concurrent;
 using System.Linq;
 using System.Windows.Forms;
 
-using Flex_Programmer.Source.API;
-using Flex_Programmer.Source.Common;
-using Flex_Programmer.Source.Serial;
-using FlexVTAV2_SetParam;
-using CommonCommandLib.Commands;
-using FlexVTAV2_SetParam.Commands;
-using static Flex_Programmer.Source.Common.Common;     // To be able to access global functions and constants from Common
-using static Flex_Programmer.Source.Common.Const;       // To be able to access global functions and constants from Const
 using log4net;
 
 namespace Flex_Programmer.GUI

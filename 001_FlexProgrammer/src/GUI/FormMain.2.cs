@@ -1,8 +1,4 @@
-using Flex_Programmer.Config;
-using Flex_Programmer.GUI.Controls;
-using Flex_Programmer.GUI.ReferenceLists;
 using Flex_Programmer.Properties;
-using Flex_Programmer.Resources;
 using log4net;
 using System;
 using System.Drawing;
@@ -479,7 +475,7 @@ namespace Flex_Programmer.GUI
             {
                 mycomboBoxAlarmAcknowledge.Items.Add(Resources.cbAckmode1min);
                 mycomboBoxAlarmAcknowledge.Items.Add(Resources.cbAckmodeNoneStepRec);
-                mycomboBoxAlarmAcknowledge.Items.Add(Resources.cbAckmodeZalrarenSpec);
+                mycomboBoxAlarmAcknowledge.Items.Add(Resources.cbAckmodeRonarSpec);
             }
 
             // Widens the drop-down so the longest acknowledge text is not cut off. If anything

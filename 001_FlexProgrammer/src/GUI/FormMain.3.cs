@@ -831,7 +831,7 @@ namespace Flex_Programmer.GUI
                             if (thiscommand.Contains("#325#"))
                                 this.mycomboBoxAlarmAcknowledge.VerifyOrSetData(verify, Flex_Programmer.Properties.Resources.cbAckmodeNormal, isLoaded);
                             else
-                                this.mycomboBoxAlarmAcknowledge.VerifyOrSetData(verify, Flex_Programmer.Properties.Resources.cbAckmodeZalrarenSpec, isLoaded);
+                                this.mycomboBoxAlarmAcknowledge.VerifyOrSetData(verify, Flex_Programmer.Properties.Resources.cbAckmodeRonarSpec, isLoaded);
                             break;
 
                         case "326":

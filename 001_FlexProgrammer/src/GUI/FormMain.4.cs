@@ -1,11 +1,8 @@
 using System;
 using System.IO.Ports;
 using System.Windows.Forms;
-using Flex_Programmer.Classes;
-using Flex_Programmer.dbModelTableAdapters;
 using System.ComponentModel.Design;
 using System.Text.RegularExpressions;
-using Flex_Programmer.Classes.SimpleScriptClasses;
 using Flex_Programmer.Properties;
 
 

@@ -14,7 +14,7 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using static Flex_Programmer.Calls.TapiexSingleton;
-using static Flex_Programmer.ModemOrSerial.DataProtocol;
+using static Flex_Programmer.DataProtocol;
 
 namespace Flex_Programmer.GUI
 {

@@ -7,7 +7,7 @@ using Flex_Programmer.Calls;
 using Flex_Programmer.Helpers;
 using Flex_Programmer.ModemOrSerial;
 using Flex_Programmer.Properties;
-using Constants;
+using static Flex_Programmer.Constants;
 
 
 namespace Flex_Programmer.GUI
@@ -52,7 +52,7 @@ namespace Flex_Programmer.GUI
         {
             if (!checkFormData())
             {
-                textBoxStatusLabelBottom.AppendText(ENVIRONMENT.NewLine + Resources.FaultySettingsPleaseCheck);
+                textBoxStatusLabelBottom.AppendText(Environment.NewLine + Resources.FaultySettingsPleaseCheck);
                 return;
             }
 
@@ -84,7 +84,7 @@ namespace Flex_Programmer.GUI
                 toolStripProgressBar.Value = 0;
                 toolStripProgressBar.Enabled = true;
 
-                textBoxStatusLabelBottom.AppendText(ENVIRONMENT.NewLine + Resources.Read);
+                textBoxStatusLabelBottom.AppendText(Environment.NewLine + Resources.Read);
                 EventBroker.ButtonReadClicked(this, new EventArgs());
                 // Suppresses the alarm-input warning while the read result fills the controls, so
                 // values from the device do not trigger it.
@@ -92,7 +92,7 @@ namespace Flex_Programmer.GUI
             }
             else
             {
-                textBoxStatusLabelBottom.AppendText(ENVIRONMENT.NewLine + Resources.ErrorNoConnection);
+                textBoxStatusLabelBottom.AppendText(Environment.NewLine + Resources.ErrorNoConnection);
             }
         }
 
@@ -108,7 +108,7 @@ namespace Flex_Programmer.GUI
             }
 
             EventBroker.ButtonWriteClicked(sender, new EventArgs());
-            textBoxStatusLabelBottom.AppendText(ENVIRONMENT.NewLine + Resources.Write);
+            textBoxStatusLabelBottom.AppendText(Environment.NewLine + Resources.Write);
 
             string flexprognumbers = FlexbuildCommandList(false);
 
@@ -547,7 +547,7 @@ namespace Flex_Programmer.GUI
                         log.Debug("buttonConnect_Click, no device selected");
                         return;
                     }
-                    textBoxStatusLabelBottom.AppendText(ENVIRONMENT.NewLine + Resources.Connecting);
+                    textBoxStatusLabelBottom.AppendText(Environment.NewLine + Resources.Connecting);
                     // Mode, ID, PIN and port stay locked from here on. Every early return below
                     // re-enables them.
                     radiobuttonsConnectModeEnabled(false); /* disables when connected*/
@@ -572,7 +572,7 @@ namespace Flex_Programmer.GUI
 
                         if (job.cLineDevice == null)
                         {
-                            textBoxStatusLabelBottom.AppendText(ENVIRONMENT.NewLine +
+                            textBoxStatusLabelBottom.AppendText(Environment.NewLine +
                                                                 Resources.connectCouldNotFindDevice);
                             radiobuttonsConnectModeEnabled(true);
                             return;
@@ -658,12 +658,12 @@ namespace Flex_Programmer.GUI
                     // The button switches to Disconnect as soon as the thread starts, before any
                     // connection is confirmed.
                     buttonConnect.Text = Resources.Disconnect;
-                    textBoxStatusLabelBottom.AppendText(ENVIRONMENT.NewLine + Resources.Connecting);
+                    textBoxStatusLabelBottom.AppendText(Environment.NewLine + Resources.Connecting);
                 }
                 else /* Disconnect!*/
                 {
                     log.Debug("Disconnecting");
-                    textBoxStatusLabelBottom.AppendText(ENVIRONMENT.NewLine + Resources.Disconnecting);
+                    textBoxStatusLabelBottom.AppendText(Environment.NewLine + Resources.Disconnecting);
 
 
                     textBoxSWVersion.Text = "";
@@ -683,7 +683,7 @@ namespace Flex_Programmer.GUI
 
                     buttonConnect.Text = Resources.Connect;
                     radiobuttonsConnectModeEnabled(true);
-                    textBoxStatusLabelBottom.AppendText(ENVIRONMENT.NewLine + Resources.Disconnected);
+                    textBoxStatusLabelBottom.AppendText(Environment.NewLine + Resources.Disconnected);
                     panelConnectionDot.BackgroundImage = Resources.red2;
                 }
             }
@@ -692,7 +692,7 @@ namespace Flex_Programmer.GUI
                 // Any failure while setting up the connection unlocks the mode controls so another
                 // attempt can be made.
                 log.Error("Exception in buttonConnect (or subfunc) " + ex.Message);
-                textBoxStatusLabelBottom.AppendText(ENVIRONMENT.NewLine + ex.Message);
+                textBoxStatusLabelBottom.AppendText(Environment.NewLine + ex.Message);
                 radiobuttonsConnectModeEnabled(true);
             }
         }
@@ -914,7 +914,7 @@ namespace Flex_Programmer.GUI
 
             if (speechData == null)
             {
-                textBoxStatusLabelBottom.AppendText(ENVIRONMENT.NewLine + Resources.SpeechCouldNotConvert);
+                textBoxStatusLabelBottom.AppendText(Environment.NewLine + Resources.SpeechCouldNotConvert);
                 return;
             }
 
@@ -924,7 +924,7 @@ namespace Flex_Programmer.GUI
             job.data = speechData;
             TapiexSingleton.TModemInstance.fromGUIJobQueue.TryAdd(job);
 
-            textBoxStatusLabelBottom.AppendText(ENVIRONMENT.NewLine + Resources.Sending);
+            textBoxStatusLabelBottom.AppendText(Environment.NewLine + Resources.Sending);
         }
 
         private void buttonSpeechFileUpdate2_Click(object sender, EventArgs e)
@@ -942,7 +942,7 @@ namespace Flex_Programmer.GUI
 
             if (speechData == null)
             {
-                textBoxStatusLabelBottom.AppendText(ENVIRONMENT.NewLine + Resources.SpeechCouldNotConvert);
+                textBoxStatusLabelBottom.AppendText(Environment.NewLine + Resources.SpeechCouldNotConvert);
                 return;
             }
 
@@ -951,7 +951,7 @@ namespace Flex_Programmer.GUI
             job.data = speechData;
             TapiexSingleton.TModemInstance.fromGUIJobQueue.TryAdd(job);
 
-            textBoxStatusLabelBottom.AppendText(ENVIRONMENT.NewLine + Resources.Sending);
+            textBoxStatusLabelBottom.AppendText(Environment.NewLine + Resources.Sending);
         }
 
         /****************************************************************/
@@ -1012,7 +1012,7 @@ namespace Flex_Programmer.GUI
             // swData stays null when opening or reading threw, and then nothing is queued.
             if (swData == null)
             {
-                textBoxStatusLabelBottom.AppendText(ENVIRONMENT.NewLine +
+                textBoxStatusLabelBottom.AppendText(Environment.NewLine +
                                                     "Could not read software file");
                 return;
             }
@@ -1022,7 +1022,7 @@ namespace Flex_Programmer.GUI
             job.data = swData;
             TapiexSingleton.TModemInstance.fromGUIJobQueue.TryAdd(job);
 
-            textBoxStatusLabelBottom.AppendText(ENVIRONMENT.NewLine + Resources.Sending);
+            textBoxStatusLabelBottom.AppendText(Environment.NewLine + Resources.Sending);
         }
 
         private void buttonSpeechFilePath2_Click(object sender, EventArgs e)

@@ -14,5 +14,5 @@ namespace Flex_Programmer.Helpers
     /// <summary>
     /// Values start at 1, so a default zero value matches no named status.
     /// </summary>
-    public enum JobStatusDefinition { NEW = 1, RUNNING = 2, COMPLETED_OK = 3, FAILED = 4, RETRY = 5 };
+    public enum JobStatusDefinition { NOT_SENT_TO_THREAD = 0, NEW = 1, RUNNING = 2, COMPLETED_OK = 3, FAILED = 4, RETRY = 5 };
 }

@@ -2673,5 +2673,68 @@ namespace Flex_Programmer.Properties {
                 return ResourceManager.GetString("XmodemUnknownError", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to BUSY.
+        /// </summary>
+        internal static string comboBoxAlarmAcknowledgeBusy {
+            get {
+                return ResourceManager.GetString("comboBoxAlarmAcknowledgeBusy", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to ACTIVE ALARM.
+        /// </summary>
+        internal static string comboBoxInboundStateActiveAlarm {
+            get {
+                return ResourceManager.GetString("comboBoxInboundStateActiveAlarm", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to BLOCK.
+        /// </summary>
+        internal static string comboBoxInboundStateBlock {
+            get {
+                return ResourceManager.GetString("comboBoxInboundStateBlock", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to ENABLED.
+        /// </summary>
+        internal static string comboBoxInboundStateEnabled {
+            get {
+                return ResourceManager.GetString("comboBoxInboundStateEnabled", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to NO SPEECH.
+        /// </summary>
+        internal static string comboBoxInboundStateNoSpeech {
+            get {
+                return ResourceManager.GetString("comboBoxInboundStateNoSpeech", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to SIMPLE.
+        /// </summary>
+        internal static string comboBoxInboundStateSimple {
+            get {
+                return ResourceManager.GetString("comboBoxInboundStateSimple", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to .
+        /// </summary>
+        internal static string String1 {
+            get {
+                return ResourceManager.GetString("String1", resourceCulture);
+            }
+        }
     }
 }

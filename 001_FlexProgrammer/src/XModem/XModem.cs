@@ -34,7 +34,7 @@ namespace XModem
 
         private UInt16 MAXRETRANS = 25;   // Max send attempts 
 
-        private Flex_Programmer.SerialPort2 port;
+        private SerialPort port;
         private byte[] xbuff = new byte[1030];    /* 1024 for XModem 1k + 3 head chars + 2 crc + nul */
 
         private int bufsz;
@@ -49,10 +49,17 @@ namespace XModem
 
         private Packet packet;
 
-        public XModem(Flex_Programmer.SerialPort2 port)
+        public XModem(SerialPort port)
         {
             this.port = port;
             packet = new Packet();
+        }
+
+        /// <summary>
+        /// Receives one transfer; null when it failed or was cancelled.
+        /// </summary>
+        public byte[] XModemReceive() {
+            return XModemReceive(new CommHandler.TransferThreadParams { commStatusReport = delegate { } });
         }
 
         public byte[] XModemReceive(Flex_Programmer.CommHandler.TransferThreadParams transferThreadParams) {
@@ -185,6 +192,15 @@ namespace XModem
         }
         
         
+        /// <summary>
+        /// Sends data as one transfer; the byte count sent, or below 0 on an error.
+        /// </summary>
+        public int XmodemTransmit(byte[] data) {
+            len = 0;
+            packetno = 1;
+            return XmodemTransmit(new CommHandler.TransferThreadParams { dta = data, len = data.Length, commStatusReport = delegate { } });
+        }
+
         /// <summary>
         /// Waits for the receiver's start byte: 'C' selects CRC mode and NAK selects additive
         /// checksum mode. Returns -1 if cancelled and -2 if no start byte arrives within MAXRETRANS
