@@ -530,6 +530,7 @@ namespace Flex_Programmer.GUI
             this.buttonSetupBrowsedebugFilePath.Name = "buttonSetupBrowsedebugFilePath";
             this.helpProvider1.SetShowHelp(this.buttonSetupBrowsedebugFilePath, ((bool)(resources.GetObject("buttonSetupBrowsedebugFilePath.ShowHelp"))));
             this.buttonSetupBrowsedebugFilePath.UseVisualStyleBackColor = true;
+            this.buttonSetupBrowsedebugFilePath.Click += new System.EventHandler(this.buttonSetupBrowseLogFilePath_Click);
             // 
             // labelDebugFN
             // 

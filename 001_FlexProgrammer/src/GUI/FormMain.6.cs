@@ -836,7 +836,42 @@ namespace Flex_Programmer.GUI
 
         private void buttonReadFileLocation_Click(object sender, EventArgs e)
         {
+            Stream fileStream = null;
+            try
+            {
+                // Show the dialog and get result.
+                SaveFileDialog saveFileDialog = new SaveFileDialog();
+                saveFileDialog.Filter = "Text files|*.txt|All files|*.*";
+                saveFileDialog.CheckFileExists = false;
+                saveFileDialog.CheckPathExists = false;
+                saveFileDialog.DefaultExt = ".txt";
+                saveFileDialog.AddExtension = true;
+                saveFileDialog.ShowDialog();
 
+                string filename = saveFileDialog.FileName;
+                textBoxFileReadLog.Text = filename;
+
+                // OpenFile creates or truncates the chosen file and it is closed straight away.
+                // Only the path is kept, and the log download writes to it later.
+                fileStream = saveFileDialog.OpenFile();
+                if (fileStream == null)
+                {
+                    textBoxStatusLabelBottom.AppendText(Environment.NewLine + Resources.CouldNotOpenFile);
+                    return;
+                }
+            }
+            catch (ArgumentException)
+            {
+                textBoxStatusLabelBottom.AppendText(Environment.NewLine + Resources.CouldNotOpenFile);
+            }
+            finally
+            {
+                if (fileStream != null)
+                {
+                    fileStream.Close();
+                }
+
+            }
         }
 
         private void buttonTranslate_Click(object sender, EventArgs e)

@@ -429,7 +429,7 @@ namespace Flex_Programmer.GUI
             DateTime dateTime = System.DateTime.Now;
             // This runs every time the tab is entered and overwrites any path already in the box,
             // including one set by buttonReadLog_Click.
-            this.textBoxFileReadLog.Text = "c:\\temp\\log_" + dateTime.ToString("MMddyyyy_HHmm") + "_" + textBoxSWVersion.Text + ".txt";
+            this.textBoxFileReadLog.Text = Path.Combine(AppSettings.LogFilePath, "log_" + dateTime.ToString("MMddyyyy_HHmm") + "_" + textBoxSWVersion.Text + ".txt");
         }
 
         private void textBoxSpeech1FilePath_TextChanged(object sender, EventArgs e)
