@@ -68,6 +68,9 @@ namespace Flex_Programmer
             setSemaphore = false;
 
             this.TextChanged += new EventHandler(myComboBox_TextChanged);
+            // Mono raises no TextChanged when a DropDownList's selection changes; the same check
+            // runs on the selection change too.
+            this.SelectedIndexChanged += new EventHandler(myComboBox_TextChanged);
 
             EventBroker.OnButtonWriteClicked += new WriteButtonEvent(cb_WriteEvent);
             EventBroker.OnButtonWriteAllClicked += new WriteAllButtonEvent(cb_WriteEvent);
