@@ -626,7 +626,7 @@ namespace Flex_Programmer.Calls
                             result = myXModem.XmodemTransmit(myDataToSend);
                             // ReadExisting empties whatever arrived after the transfer; the text
                             // is only logged.
-                            readFrModem = (string)mySerialPort.ReadExisting();
+                            readFrModem = mySerialPort.BytesToRead > 0 ? mySerialPort.ReadExisting() : "";
                             log.Debug(readFrModem);
                             // A negative result is a failure; otherwise it is reported as the
                             // number of bytes written.

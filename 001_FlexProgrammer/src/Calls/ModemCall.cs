@@ -135,7 +135,7 @@ namespace Flex_Programmer.Calls
 
             // Clears any replies to the init commands so the dial loop below reads only responses
             // to ATDT.
-            String readBuffer = mySerialPort.ReadExisting();
+            String readBuffer = mySerialPort.BytesToRead > 0 ? mySerialPort.ReadExisting() : "";
             log.Debug(readBuffer);
             String call = "ATDT" + myJob.phoneNumber + "\r\n";
             log.Debug("To " + call);

@@ -41,7 +41,7 @@ namespace Flex_Programmer.Calls
                 throw new CalloutFailedException(myResult.message);
             }
 
-            if (!myJob.comPort.Trim().StartsWith("COM"))
+            if (!myJob.comPort.Trim().StartsWith("COM") && !myJob.comPort.Trim().StartsWith("/dev/tty"))
             {
                 myResult.success = false;
                 myResult.message = "Comport doesn't start with COM " + myJob.comPort;

@@ -207,7 +207,7 @@ namespace XModem
         /// reads.
         /// </summary>
         public int XmodemTransmit(CommHandler.TransferThreadParams transferThreadParams) {
-            port.ReadExisting();
+            port.DiscardInBuffer();
 
             retry = 0;
             while (retry < MAXRETRANS) {
@@ -341,7 +341,7 @@ namespace XModem
         }
 
         private void flushinput() {
-            port.ReadExisting();
+            port.DiscardInBuffer();
         }
         
         private byte[] memset(byte[] xbuff, int index, byte c, int num) {
