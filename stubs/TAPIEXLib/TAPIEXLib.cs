@@ -335,6 +335,9 @@ namespace TAPIEXLib
             CheckGather();
         }
 
+        /// <summary>
+        /// Hangs up; the call then goes idle (OnIdle), as a dropped TAPI call does.
+        /// </summary>
         public void Drop()
         {
             lock (gatherLock)
@@ -346,6 +349,7 @@ namespace TAPIEXLib
                 line.Command("ATH");
             }
             CallStateString = "Idle";
+            line.control.Idle(this);
         }
 
         public bool Record(string target)
