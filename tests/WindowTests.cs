@@ -157,6 +157,25 @@ namespace Tests
             Assert.Equal(new[] { true, false, false, true }, noAck.Take(4).Select(c => c.Checked));
         }
 
+        /// <summary>
+        /// The verify after a write: a changed value the unit gives back turns normal, one it
+        /// gives back otherwise turns red.
+        /// </summary>
+        [Fact]
+        public void VerifyMarksOnlyDifferingValuesRed()
+        {
+            TextBox phone = Get<TextBox>("myTextBoxAlarmReceiver1TfnNumber");
+            ComboBox rings = Get<ComboBox>("mycomboBoxRingSignalsBeforeAnswer");
+            phone.Text = "0701";
+            rings.SelectedItem = Resources.cb4;
+            Pump(100);
+            Assert.Equal(Flex_Programmer.Constants.COLOR.CHANGED_DATA, phone.BackColor);
+
+            Call("FlexProgSeqToControls", false, true, "*001*0701#\r\n*050*5#\r\n*000#\r\n");
+            Assert.Equal(Flex_Programmer.Constants.COLOR.NORMAL, phone.BackColor);
+            Assert.Equal(Flex_Programmer.Constants.COLOR.VERIFY_ERROR, rings.BackColor);
+        }
+
         [Fact]
         public void ClearFormEmptiesEverySettingControl()
         {
