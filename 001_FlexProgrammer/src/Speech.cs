@@ -38,29 +38,9 @@ namespace Flex_Programmer
                 // ".\FlashCrc16.exe" resolve; the outer finally restores appPath.
                 System.IO.Directory.SetCurrentDirectory("externals");
 
-                // Both tools share the static outPut buffer, so it is cleared before each run to
-                // keep only that tool's messages.
-                outPut = String.Empty;
-                Process p = new Process();
-                p.StartInfo.WorkingDirectory = tempPath;
-                p.StartInfo.FileName = @".\sox.exe";
                 // Produces headerless 8 kHz mono raw output in the temp folder, since RawFileName
                 // is relative to WorkingDirectory.
-                p.StartInfo.Arguments = @"""" + FilePath + @""" -r 8k -c 1 -u -1 -t raw " + RawFileName;
-                p.StartInfo.CreateNoWindow = true;
-                p.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
-                p.StartInfo.UseShellExecute = false;
-                p.StartInfo.RedirectStandardOutput = true;
-                p.StartInfo.RedirectStandardError = true;
-                p.OutputDataReceived += new DataReceivedEventHandler(p_OutputDataReceived);
-                p.ErrorDataReceived += new DataReceivedEventHandler(p_ErrorDataReceived);
-                p.Start();
-                p.BeginOutputReadLine();
-                p.BeginErrorReadLine();
-                p.WaitForExit();
-                int iRes = p.ExitCode;
-                p.Close();
-                p.Dispose();
+                int iRes = runTool(@".\sox.exe", tempPath, @"""" + FilePath + @""" -r 8k -c 1 -u -1 -t raw " + RawFileName);
                 // Only a positive exit code is treated as failure; a negative code falls through
                 // to the file check.
                 if (iRes > 0)
@@ -142,34 +122,18 @@ namespace Flex_Programmer
                 if (fs != null)
                     fs.Close();
 
-                outPut = String.Empty;
-                p = new Process();
-                p.StartInfo.WorkingDirectory = tempPath;
-                // This exe path resolves against the "externals" directory set above, not against
-                // WorkingDirectory.
-                p.StartInfo.FileName = @".\FlashCrc16.exe";
+                String arguments;
                 // Need to pass MsgNo to FlashCrc16 as - for Dorrovex reasons - FlashCrc16 expects 2 for regular MP3, 3 for speech - even for XL models
                 if (version == "2F")
-                    p.StartInfo.Arguments = "0x01 0x0" + MsgNo + " " + RawFileName + " " + RawCrcFileName + " /littleendian";
+                    arguments = "0x01 0x0" + MsgNo + " " + RawFileName + " " + RawCrcFileName + " /littleendian";
                 else if (version == "3F")
-                    p.StartInfo.Arguments = "0x03 0x0" + MsgNo + " " + RawFileName + " " + RawCrcFileName + " /littleendian";
+                    arguments = "0x03 0x0" + MsgNo + " " + RawFileName + " " + RawCrcFileName + " /littleendian";
                 else
                     throw new Exception(global::Flex_Programmer.Properties.Resources.WrongFlexVersion);
 
-                p.StartInfo.CreateNoWindow = true;
-                p.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
-                p.StartInfo.UseShellExecute = false;
-                p.StartInfo.RedirectStandardOutput = true;
-                p.StartInfo.RedirectStandardError = true;
-                p.OutputDataReceived += new DataReceivedEventHandler(p_OutputDataReceived);
-                p.ErrorDataReceived += new DataReceivedEventHandler(p_ErrorDataReceived);
-                p.Start();
-                p.BeginOutputReadLine();
-                p.BeginErrorReadLine();
-                p.WaitForExit();
-                iRes = p.ExitCode;
-                p.Close();
-                p.Dispose();
+                // This exe path resolves against the "externals" directory set above, not against
+                // WorkingDirectory.
+                iRes = runTool(@".\FlashCrc16.exe", tempPath, arguments);
                 if (iRes > 0)
                 {
                     msg = "FlashCrc16(" + iRes + ") :" + outPut;
@@ -261,24 +225,11 @@ namespace Flex_Programmer
             String RawFileName = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             try
             {
-                outPut = String.Empty;
-                Process p = new Process();
-                p.StartInfo.FileName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "externals", "sox.exe");
-                p.StartInfo.Arguments = @"""" + FilePath + @""" -r 8k -c 1 -u -1 -t raw """ + RawFileName + @"""";
-                p.StartInfo.CreateNoWindow = true;
-                p.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
-                p.StartInfo.UseShellExecute = false;
-                p.StartInfo.RedirectStandardOutput = true;
-                p.StartInfo.RedirectStandardError = true;
-                p.OutputDataReceived += new DataReceivedEventHandler(p_OutputDataReceived);
-                p.ErrorDataReceived += new DataReceivedEventHandler(p_ErrorDataReceived);
-                p.Start();
-                p.BeginOutputReadLine();
-                p.BeginErrorReadLine();
-                p.WaitForExit();
-                if (p.ExitCode > 0 || !File.Exists(RawFileName))
+                int iRes = runTool(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "externals", "sox.exe"), Path.GetTempPath(),
+                    @"""" + FilePath + @""" -r 8k -c 1 -u -1 -t raw """ + RawFileName + @"""");
+                if (iRes > 0 || !File.Exists(RawFileName))
                 {
-                    text = "Sox(" + p.ExitCode + ") :" + outPut;
+                    text = "Sox(" + iRes + ") :" + outPut;
                     return null;
                 }
 
@@ -299,6 +250,35 @@ namespace Flex_Programmer
             {
                 File.Delete(RawFileName);
             }
+        }
+
+        /// <summary>
+        /// Runs a tool hidden and returns its exit code, with what it printed in outPut.
+        /// </summary>
+        private static int runTool(String fileName, String workingDirectory, String arguments)
+        {
+            // Both tools share the static outPut buffer, so it is cleared before each run to
+            // keep only that tool's messages.
+            outPut = String.Empty;
+            Process p = new Process();
+            p.StartInfo.WorkingDirectory = workingDirectory;
+            p.StartInfo.FileName = fileName;
+            p.StartInfo.Arguments = arguments;
+            p.StartInfo.CreateNoWindow = true;
+            p.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
+            p.StartInfo.UseShellExecute = false;
+            p.StartInfo.RedirectStandardOutput = true;
+            p.StartInfo.RedirectStandardError = true;
+            p.OutputDataReceived += new DataReceivedEventHandler(p_OutputDataReceived);
+            p.ErrorDataReceived += new DataReceivedEventHandler(p_ErrorDataReceived);
+            p.Start();
+            p.BeginOutputReadLine();
+            p.BeginErrorReadLine();
+            p.WaitForExit();
+            int iRes = p.ExitCode;
+            p.Close();
+            p.Dispose();
+            return iRes;
         }
 
         /// <summary>

@@ -87,14 +87,11 @@ namespace FlexSim
                 }
                 else if (b == '\r' || b == '\n')
                 {
-                    string line = text.ToString().ToUpperInvariant();
-                    text.Clear();
-                    int at = line.IndexOf("AT");
-                    if (at < 0)
+                    string line = TakeCommand(text);
+                    if (line == null)
                     {
                         continue;
                     }
-                    line = line.Substring(at);
                     int dial = line.IndexOf("ATDT");
                     if (dial < 0)
                     {
@@ -114,6 +111,18 @@ namespace FlexSim
                     text.Append((char)b);
                 }
             }
+        }
+
+        /// <summary>
+        /// Takes the text collected so far: the AT command in it, upper case, or null when it holds
+        /// none.
+        /// </summary>
+        private static string TakeCommand(StringBuilder text)
+        {
+            string line = text.ToString().ToUpperInvariant();
+            text.Clear();
+            int at = line.IndexOf("AT");
+            return at < 0 ? null : line.Substring(at);
         }
 
         /// <summary>
@@ -391,14 +400,11 @@ namespace FlexSim
                     }
                     continue;
                 }
-                string line = text.ToString().ToUpperInvariant();
-                text.Clear();
-                int at = line.IndexOf("AT");
-                if (at < 0)
+                string line = TakeCommand(text);
+                if (line == null)
                 {
                     continue;
                 }
-                line = line.Substring(at);
                 Send("OK\r");
                 if (line.StartsWith("ATH"))
                 {
