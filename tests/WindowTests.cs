@@ -242,8 +242,35 @@ namespace Tests
             Assert.Equal("WARN", Settings.Default.LogLevel);
 
             Click("buttonSetupToDefault_Click");
+            Assert.Equal("", Get<TextBox>("textBoxSetupModemInit").Text);
+            Assert.Equal("FlexProgrammer.log", Get<TextBox>("textBoxSetupDebugFileName").Text);
+            Assert.Equal(".", Get<TextBox>("textBoxSetupDebugFilePath").Text);
+            Click("tabPageSettings_Leave");
             Settings.Default.Reload();
             Assert.Equal("", Settings.Default.Modem_Init);
+            Assert.Equal(".", Settings.Default.LogFilePath);
+            Assert.Equal("DEBUG", Settings.Default.LogLevel);
+        }
+
+        /// <summary>
+        /// On a first start (no saved settings) choosing a port saves the settings; the next start
+        /// still finds the others at their defaults.
+        /// </summary>
+        [Fact]
+        public void ChoosingAPortOnTheFirstStartKeepsTheOtherSettings()
+        {
+            Settings.Default.Save();
+            File.Delete(Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData),
+                "user.config", SearchOption.AllDirectories).OrderBy(File.GetLastWriteTimeUtc).Last());
+            Settings.Default.Reload();
+            ComboBox ports = Get<ComboBox>("comboBoxSerialPort");
+            Assert.NotEmpty(ports.Items);
+            ports.SelectedIndex = ports.Items.Count - 1;
+            Pump(100);
+            Settings.Default.Reload();
+            Assert.Equal(ports.SelectedItem, Settings.Default.Serialport);
+            Assert.Equal(".", Settings.Default.LogFilePath);
+            Assert.Equal("FlexProgrammer.log", Settings.Default.LogFileName);
             Assert.Equal("DEBUG", Settings.Default.LogLevel);
         }
 

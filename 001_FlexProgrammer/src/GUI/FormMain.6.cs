@@ -807,6 +807,9 @@ namespace Flex_Programmer.GUI
         private void buttonSetupToDefault_Click(object sender, EventArgs e)
         {
             AppSettings.Reset();
+            textBoxSetupModemInit.Text = AppSettings.Modem_Init;
+            textBoxSetupDebugFileName.Text = AppSettings.LogFileName;
+            textBoxSetupDebugFilePath.Text = AppSettings.LogFilePath;
             comboBoxDebugLevel.SelectedItem = "DEBUG";
         }
 
@@ -814,7 +817,7 @@ namespace Flex_Programmer.GUI
         {
             if (folderBrowserDialogen.ShowDialog() == DialogResult.OK)
             {
-                AppSettings.LogFilePath = folderBrowserDialogen.SelectedPath;
+                textBoxSetupDebugFilePath.Text = AppSettings.LogFilePath = folderBrowserDialogen.SelectedPath;
             }
         }
 
