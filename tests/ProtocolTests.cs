@@ -61,6 +61,9 @@ namespace Tests
             Assert.StartsWith("C08*32B*1B#", package);
             Assert.True(CPC.checkCPCPackage(ref package));
             Assert.Equal("08*322*11#", package);
+            string switchedOff = CPC.makeCPCPackage("C08#350#");
+            Assert.True(CPC.checkCPCPackage(ref switchedOff));
+            Assert.Equal("08#350#", switchedOff);
         }
 
         [Theory]

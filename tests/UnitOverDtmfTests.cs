@@ -80,7 +80,7 @@ namespace Tests
                 string read = line.WaitFor(GUIEVENTTYPE.READ_FINISHED).programmingSequences;
                 Assert.EndsWith("*000#\r\n", read);
                 Assert.All(read.Split(new[] { "\r\n" }, System.StringSplitOptions.RemoveEmptyEntries),
-                    l => Assert.Matches(@"^\*(\d\d\d)(\*[\d*]{0,30})?#$", l));
+                    l => Assert.Matches(@"^[*#](\d\d\d)(\*[\d*]{0,30})?#$", l));
             }
         }
 

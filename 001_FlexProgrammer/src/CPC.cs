@@ -20,10 +20,11 @@ namespace Flex_Programmer
         private const string SYMBOLS = "0123456789*#";
 
         /// <summary>
-        /// Programming-sequence content: the two-digit package type, then an optional "*NNN" code
-        /// and digits, '*' and '#'. Examples: "09*991#", "08*321*5#", "09*000", "08" + 16 digits.
+        /// Programming-sequence content: the two-digit package type, then an optional "*NNN" or
+        /// "#NNN" code and digits, '*' and '#'. Examples: "09*991#", "08*321*5#", "08#350#",
+        /// "09*000", "08" + 16 digits.
         /// </summary>
-        private static readonly Regex progSeqRegex = new Regex(@"^\d\d(\*\d{3})?[0-9*]*#?$");
+        private static readonly Regex progSeqRegex = new Regex(@"^\d\d([*#]\d{3})?[0-9*]*#?$");
 
         /// <summary>
         /// The check digit is the sum of each symbol's value ('*' 10, '#' 11) times its position

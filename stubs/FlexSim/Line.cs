@@ -470,9 +470,8 @@ namespace FlexSim
                 }
                 else if (payload == "09*993#")
                 {
-                    // '#'-lines cannot travel: a CPC programming sequence holds '#' only at its end.
                     reading = unit.ConfigText().Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries)
-                        .Where(l => Regex.IsMatch(l, @"^\*\d{3}[0-9*]*#$")).Select(l => "09" + l.TrimEnd('#')).ToList();
+                        .Where(l => Regex.IsMatch(l, @"^[*#]\d{3}[0-9*]*#$")).Select(l => "09" + l.TrimEnd('#')).ToList();
                     reply = reading[0];
                 }
                 else if (payload == CPC.ACK && reading != null && reading.IndexOf(lastSent) >= 0)
