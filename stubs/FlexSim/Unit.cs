@@ -153,9 +153,10 @@ namespace FlexSim
         /// <summary>
         /// Applies one line the way the window writes them: "*990#" clears the program, "*000#"
         /// ends it, "*900*old*new*new#" changes the PIN, a bare test-call code places a test call,
-        /// "*06x*i#" and "*321*i#" set receiver i in a mask ("*321*i#" flips it: the window sends
-        /// it for each checked box after "*990#" and for each changed box otherwise), and any
-        /// other "*NNN*value#", "*NNN#" or "#NNN#" replaces the stored line of its group.
+        /// "*06x*i#" (the other receivers keep their protocol) and "*321*i#" set receiver i in a
+        /// mask ("*321*i#" flips it: the window sends it for each checked box after "*990#" and for
+        /// each changed box otherwise), and any other "*NNN*value#", "*NNN#" or "#NNN#" replaces
+        /// the stored line of its group.
         /// </summary>
         public void ApplyLine(string line)
         {
@@ -215,6 +216,12 @@ namespace FlexSim
                     }
                     else
                     {
+                        // A bare "*06x#" held every receiver at protocol 06x: they keep it.
+                        string bare;
+                        if (lines.TryGetValue("060", out bare) && bare.StartsWith("*"))
+                        {
+                            masks[bare.Substring(1, 3)] = 0xFFFF;
+                        }
                         lines.Remove("060");
                         masks["060"] &= ~(1 << index);
                         masks["061"] &= ~(1 << index);
