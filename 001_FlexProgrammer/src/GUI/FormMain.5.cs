@@ -165,7 +165,7 @@ namespace Flex_Programmer.GUI
             textBoxHWRevMinor.Text = guiEvent.minorRev;
             textBoxManufactureYear.Text = guiEvent.mfYear;
             textBoxManufactureWeek.Text = guiEvent.mfWeek;
-            textBoxStatusLabelBottom.AppendText("\r\n" +Properties.Resources.GotSWVersion);
+            textBoxStatusLabelBottom.AppendText("\r\n" + string.Format(Properties.Resources.GotSWVersion, guiEvent.swVersion));
             break;
           case GUIEVENTTYPE.GOT_SWVERSION_FAILED:
             log.Debug("checkEventTimer_Tick, GOT_SWVERSION_FAILED");
