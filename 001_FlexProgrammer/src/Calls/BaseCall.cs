@@ -218,13 +218,13 @@ namespace Flex_Programmer.Calls
                             break;
                     
                         }
-                        else if(regArr2[j].IsMatch(progSequences[i]))
+                        else if(j < regArr2.Count() && regArr2[j].IsMatch(progSequences[i]))
                         {
                          var mtch = regArr2[j].Match(progSequences[i]);
                          arr1[i] = mtch.Groups[1].Value;
                          break;
                         }
-                       else if(regArr3[j].IsMatch(progSequences[i]))
+                       else if(j < regArr3.Count() && regArr3[j].IsMatch(progSequences[i]))
                         {
                             var mtch = regArr3[j].Match(progSequences[i]);
                             arr1[i] = mtch.Groups[1].Value;
