@@ -310,8 +310,8 @@ namespace Flex_Programmer.Calls
 
             try
             {
-                // A failed parameter check is only reported to the GUI; execution goes on and
-                // tries to open the port anyway.
+                // A failed parameter check is reported to the GUI and ends the call before the
+                // port is opened.
                 calloutParametersOK();
             }
             catch (CalloutFailedException e)
@@ -319,6 +319,7 @@ namespace Flex_Programmer.Calls
                 toGuiEvent = new ToGuiEvent(GUIEVENTTYPE.CALLOUT_FAILED);
                 toGuiEvent.message = e.Message;
                 TapiexSingleton.TModemInstance.toGUIEventQueue.TryAdd(toGuiEvent);
+                return;
             }
 
             try
@@ -480,6 +481,7 @@ namespace Flex_Programmer.Calls
                                 TapiexSingleton.TModemInstance.toGUIEventQueue.TryAdd(toGuiEvent);
                                 writeSerialPortGotOK("ATH");
                                 writeSerialPortGotOK("AT+VSP=0");
+                                mySerialPort.Close();
                                 return;
                             }
                             break;
