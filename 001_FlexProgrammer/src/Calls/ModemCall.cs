@@ -124,7 +124,7 @@ namespace Flex_Programmer.Calls
                     {
                         x = "AT" + x;
                         log.Debug("modem init cmd: " + x);
-                        mySerialPort.Write(x);
+                        mySerialPort.Write(x + "\r");
                     }
                 }
             }
