@@ -1055,6 +1055,7 @@ namespace Flex_Programmer.Calls
 						{
 							// Yey acknowledge
 							numReceivedAcks++;
+							myStateAttempts = MAX_ATTEMPTS;
 							if (!formatAndSendNextProgSequence())
 							{
 								myStateAttempts = MAX_ATTEMPTS;
@@ -1076,7 +1077,17 @@ namespace Flex_Programmer.Calls
 						}
 						else
 						{
-							myDTMFSendRec.requeueLatestDTMF();
+							if (myStateAttempts > 0)
+							{
+								myDTMFSendRec.requeueLatestDTMF();
+							}
+							else
+							{
+								guiEvent = new ToGuiEvent(GUIEVENTTYPE.WRITE_FAILED);
+								TapiexSingleton.TModemInstance.toGUIEventQueue.TryAdd(guiEvent);
+								myStateAttempts = MAX_ATTEMPTS;
+								myCallState = _callState.READY;
+							}
 						}
 
 						break;
