@@ -664,6 +664,7 @@ namespace Flex_Programmer
                                         }
                                         else
                                         {
+                                            cpcPackage = string.Empty;
                                             tmodem.requestConfig();
                                             Attempts = 0;
                                             tmodem.state = STATE.RECEIVING;
@@ -807,9 +808,8 @@ namespace Flex_Programmer
                                                     FileLogger.logToFile("send ACK", FileLogger.LOGTYPE.INFO);
                                                     tmodem.sendDTMF(CPC.makeCPCPackage("C011", false), false);
                                                     tmodem.listenForDtmf(30, "D"); // get CRC after ACK sent
-                                                    // cpcPackage is static and only grows here. Data
-                                                    // from earlier receives in the same process stays at
-                                                    // the front of it.
+                                                    // cpcPackage is static. It is emptied when a receive
+                                                    // is requested and grows here.
                                                     cpcPackage = cpcPackage.Insert(cpcPackage.Length, tmp_str);
                                                     FileLogger.logToFile("cpcPackageAfterCheck: " + tmp_str, FileLogger.LOGTYPE.INFO);
                                                     if (tmp_str.Contains("09*000"))
@@ -1137,7 +1137,8 @@ namespace Flex_Programmer
                         }
 
                         // goLooping counts 100 ms polls, so 30 is about three seconds. Once it has
-                        // run out, three polls in a row without a '>' end the session with a
+                        // run out, a poll without a '>' counts down invalidPromptTimer, and three
+                        // such polls with no '>' seen in between end the session with a
                         // lost-connection error.
                         if (inpBuf.Contains(">") == false && goLooping == 0)
                         {
@@ -1148,7 +1149,8 @@ namespace Flex_Programmer
                         }
                         else
                         {
-                            invalidPromptTimer = 3;
+                            if (inpBuf.Contains(">"))
+                                invalidPromptTimer = 3;
                             if (syncToThreadMsgQ.Count > 0)
                             {
                                 FileLogger.logToFile("CommHandlers: synctothreadmsgq > 0", FileLogger.LOGTYPE.INFO);
@@ -1591,7 +1593,7 @@ namespace Flex_Programmer
                 {
                     try
                     {
-                        line = port.ReadExisting();
+                        line = port.ReadLine();
                         FileLogger.logToFile("read " + line, FileLogger.LOGTYPE.INFO);
                         if (line.Contains("*" + cmd))
                             break;
