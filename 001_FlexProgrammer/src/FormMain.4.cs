@@ -167,7 +167,7 @@ namespace Flex_Programmer
 
 
             // alarm input 3
-            if ((controlChanged(mycomboBoxAlarmType3, writeAll)) ||
+            if ((controlChanged(mycomboBoxAlarmType3, writeAll)) || (controlChanged(mycomboBoxAlarmFunction3, writeAll)) ||
                 (writeAll && (!string.IsNullOrEmpty(mycomboBoxAlarmType3.Text)) && (!string.IsNullOrEmpty(mycomboBoxAlarmFunction3.Text)) && (!((mycomboBoxAlarmType3.Text == Resources.cbAlarmTypeNO) && (mycomboBoxAlarmFunction3.Text == Resources.cbSpeechAlarm)))))
 
             {
@@ -216,7 +216,7 @@ namespace Flex_Programmer
                 }
                 else if (mycheckBoxDialToneDetect.CheckState == CheckState.Unchecked)
                 {
-                    cMDList += "*040#\r\n";
+                    cMDList += "#040#\r\n";
                 }
             }
 
@@ -705,7 +705,7 @@ namespace Flex_Programmer
                 {
                     cMDList += "*620*" + mycomboBoxMagnetSwitchAlarmType.Text + "#\r\n";
                 }
-                if (buttonHelpMagneticSwitch.Text == Resources.cbActive6h)
+                if (mycomboBoxMagnetSwitch.Text == Resources.cbActive6h)
                 {
                     cMDList += "*621#\r\n";
                 }
