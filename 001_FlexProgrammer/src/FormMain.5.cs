@@ -239,7 +239,7 @@ namespace Flex_Programmer
                                 if (verify) { protSemaphore = true; }
 
                             }
-                            else
+                            else if (!command.Contains("#060#"))
                             {
                                 // The receiver mask is the text between "*060*" and the closing
                                 // '#'. For example, "*060*5#" gives "5", which becomes mask 5
@@ -262,7 +262,7 @@ namespace Flex_Programmer
                                 if (verify) { protSemaphore = true; }
 
                             }
-                            else
+                            else if (!command.Contains("#061#"))
                             {
 
                                 // This works the same way as 060: the characters from index 5 up
@@ -777,9 +777,8 @@ namespace Flex_Programmer
                    if(!command.Contains("*000#")) { retVal += command+"\r\n"; }
                }
             }
-            // The mask line is always written, even when no 321 lines exist, and then it reads
-            // "*321*0#".
-            retVal += "*321*" + maskToSend.ToString() + "#\r\n";
+            // The mask line is written only when at least one 321 line exists.
+            if (maskToSend != 0) { retVal += "*321*" + maskToSend.ToString() + "#\r\n"; }
             retVal += "*000#\r\n";
             return retVal;
         }
