@@ -99,7 +99,8 @@ namespace Flex_Programmer
                     }
 
                 }
-                textBoxSWVersion.Text = Msg;
+                if (seperatorIndex < 0)
+                    textBoxSWVersion.Text = Msg;
             }
             catch (Exception ex)
             {
@@ -284,7 +285,7 @@ namespace Flex_Programmer
                     textBoxOutputFile.Text = textBoxOutputFile.Text.Insert(extLocation, "_out");
                 }
 
-                fileStreamOut = File.OpenWrite(textBoxOutputFile.Text);
+                fileStreamOut = File.Create(textBoxOutputFile.Text);
             }
             catch (ArgumentException)
             {
@@ -301,7 +302,7 @@ namespace Flex_Programmer
             // An empty string from Translate means success. Any other text is an error message.
             string errorMsg = new logReader().Translate(fileStreamIn, fileStreamOut);
             // Notepad opens only on success with the option checked. Otherwise the message box
-            // shows the output path, including after a failed translation.
+            // shows the output path, or the error text after a failed translation.
             if ((errorMsg == "") && checkBoxOpenOutputFile.Checked)
             {
                 // No error and we want to present result in editor
@@ -309,6 +310,10 @@ namespace Flex_Programmer
                 fileopener.StartInfo.FileName = "Notepad";
                 fileopener.StartInfo.Arguments = textBoxOutputFile.Text;
                 fileopener.Start();
+            }
+            else if (errorMsg != "")
+            {
+                MessageBox.Show(errorMsg);
             }
             else
             {
