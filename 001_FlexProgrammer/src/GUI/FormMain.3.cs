@@ -40,10 +40,10 @@ namespace Flex_Programmer.GUI
 
             System.Text.RegularExpressions.Regex regex;
             // Each line must be one whole command: a lead '*' or '#', a three-digit code in group
-            // 1, an optional data part in group 2 that starts with '*' and holds up to 30
-            // characters from digits, 'A', '*' and '#', and a closing '#'. Example: "*050*3#"
-            // gives code "050" and group 2 "*3".
-            regex = new System.Text.RegularExpressions.Regex(@"^[*#](\d\d\d)(\*[\dA*#]{0,30})?#$");
+            // 1, an optional fourth digit '0' (as in the 1410 form), an optional data part in group
+            // 2 that starts with '*' and holds up to 30 characters from digits, 'A', '*' and '#',
+            // and a closing '#'. Example: "*050*3#" gives code "050" and group 2 "*3".
+            regex = new System.Text.RegularExpressions.Regex(@"^[*#](\d\d\d)0?(\*[\dA*#]{0,30})?#$");
 
             //  0:   {*|#}000..1268#   Info group: read/check only ("HARDWARE INFORMATION")
             //  1:   {*|#}001*TFN#     Alarm Receiver 1 (Telephone Number)
