@@ -283,9 +283,9 @@ namespace Flex_Programmer.GUI
             }
             try
             {
-              // OpenOrCreate writes from the start of the file without truncating it first. The
+              // Create replaces any existing file, so no older bytes remain after the new data. The
               // 16-byte header always comes before the log data.
-              using (FileStream fs = new FileStream(guiEvent.filePath, FileMode.OpenOrCreate))
+              using (FileStream fs = new FileStream(guiEvent.filePath, FileMode.Create))
               {
                 // The header stores seconds since 1970, counted from local time, big-endian in
                 // bytes 2 to 5, with 254 in byte 6 and zero everywhere else. Example: epoch
@@ -490,7 +490,7 @@ namespace Flex_Programmer.GUI
     private CLineDevice getCurrentSelectedCLD()
     {
       // The modem list is searched first, then COM devices by friendly name. An empty modem list
-      // returns null before the COM list is consulted.
+      // falls through to the COM list.
       if (comboBoxSerialPort.SelectedIndex < 0)
         return null;
 
@@ -501,16 +501,18 @@ namespace Flex_Programmer.GUI
 
       log.Debug("Selected modem " + selected);
 
-      if (myModemList.Count == 0)
+      if (myModemList == null || myModemList.Count == 0)
       {
         log.Debug("myModemList is empty");
-        return null;
       }
-      foreach (var temp in myModemList)
+      else
       {
-        if (String.Equals(temp.m_Name, selected))
+        foreach (var temp in myModemList)
         {
-          return temp;
+          if (String.Equals(temp.m_Name, selected))
+          {
+            return temp;
+          }
         }
       }
 
@@ -622,7 +624,7 @@ namespace Flex_Programmer.GUI
         {
           foreach (var cldTemp in FriendlyComportList)
           {
-            if (cldTemp.m_Name.Contains(temp))
+            if (cldTemp.m_Name.Contains("(" + temp + ")"))
             {
               cldTemp.connected = true;
               cldTemp.m_Com = temp;
@@ -871,10 +873,16 @@ namespace Flex_Programmer.GUI
         }
       }
 
-      // The result is built in a fixed buffer of 30 chars, starting with "C09". The format
+      // The result is built in a buffer of at least 30 chars, starting with "C09". The format
       // separator goes at index 3, the card number at 4 to 6, the separator at 7 and the merged
       // login digits from 8.
-      char[] seq = new char[30];
+      int seqLength = 30;
+      foreach (string login in loginNums)
+      {
+        if (login != null)
+          seqLength = Math.Max(seqLength, 8 + 2 * login.Length + 3);
+      }
+      char[] seq = new char[seqLength];
       for (int i = 3; i < seq.Length; i++)
       {
         seq[i] = '\0';
@@ -986,9 +994,9 @@ namespace Flex_Programmer.GUI
         seq[8] = 'D';
         seq[9] = '\0';
       }
-      // The string is built from the whole 30-char buffer, so the unused cells after 'D' are
-      // included as '\0' characters.
-      return new string(seq);
+      // The string is built from at least the first 30 cells of the buffer, so the unused cells
+      // after 'D' are included as '\0' characters.
+      return new string(seq, 0, Math.Max(30, Array.IndexOf(seq, 'D') + 2));
     }
 
     private void buttonClearForm_Click(object sender, EventArgs e)
