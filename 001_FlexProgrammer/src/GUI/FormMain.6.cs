@@ -906,7 +906,7 @@ namespace Flex_Programmer.GUI
                     textBoxOutputFile.Text = textBoxInputFile.Text;
                     textBoxOutputFile.Text = textBoxOutputFile.Text.Insert(pos, "_out");
                 }
-                outputFile = File.OpenWrite(textBoxOutputFile.Text);
+                outputFile = new FileStream(textBoxOutputFile.Text, FileMode.Create, FileAccess.Write, FileShare.None);
             }
             catch (ArgumentException)
             {
@@ -1016,7 +1016,7 @@ namespace Flex_Programmer.GUI
             try
             {
                 theFileStream = File.Open(textBoxSWFilepath.Text,
-                                          FileMode.Open);
+                                          FileMode.Open, FileAccess.Read);
 
                 // The limit is 131072 = 128 × 1024 bytes. A larger file returns here, after the
                 // finally block has closed the stream.
