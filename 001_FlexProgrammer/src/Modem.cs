@@ -32,6 +32,7 @@ namespace Flex_Programmer
                 // attempt, and only after all three does the method report a timeout.
                 for (int retry = 0; retry < 3; retry++)
                 {
+                    if (retry > 0 && !CommHandler.runThread) break;
                     // Drops stale input left in the buffer so that a reply to an earlier command
                     // cannot be taken as the reply to this one.
                     port.ReadExisting(); //clear buffer
@@ -41,8 +42,8 @@ namespace Flex_Programmer
                         bool retryLoop = true;
 
                         // Clearing CommHandler.runThread stops the wait after the current ReadLine
-                        // returns or times out. Every remaining attempt then resends the command
-                        // and stops at once, and the result is the timeout message.
+                        // returns or times out. No further attempt is sent, and the result is the
+                        // timeout message.
                         while (retryLoop && CommHandler.runThread)
                         {
                             string indta = port.ReadLine();
