@@ -24,7 +24,7 @@ namespace Flex_Programmer
                 {
                     throw new Exception(Properties.Resources.InvalidInputFile);
                 }
-                FileStream streamReader = File.Open(FilePath, FileMode.Open);
+                FileStream streamReader = File.Open(FilePath, FileMode.Open, FileAccess.Read);
                 BinaryReader binaryReader = new BinaryReader(streamReader);
                 try
                 {
