@@ -48,6 +48,7 @@ namespace Flex_Programmer
         private System.Timers.Timer MSecTimer = null;
         private int SendTimeoutTimerMs;
         private int SendTimeoutMs;
+        private int SendDeadlineTick;
         public byte[] fulData = null;
         public TransferThreadParams startParams = null;
         public STATE state;
@@ -236,8 +237,8 @@ namespace Flex_Programmer
                     break;
                 }
             } // foreach (CLineDevice d in lDeviceList)
-            // currentdevice stays null if no entry matches the saved name.
-            return currentdevice.m_Com;
+            // currentdevice stays null if no entry matches the saved name, and then null is returned.
+            return currentdevice != null ? currentdevice.m_Com : null;
         }
 /// <summary>
 /// Connect to the flex. Calls back with the results.
@@ -387,8 +388,8 @@ namespace Flex_Programmer
             m_currentcall.InterDigitTimeout = 1000 * InterDigitTimeoutSec;
             SendTimeoutMs = p_sendTimeout * 1000;
 
-            // The timer ticks every 1 ms, and each tick takes one off SendTimeoutTimerMs, so the
-            // send timeout is counted in ticks rather than measured against the clock.
+            // The timer ticks about every 1 ms, and each tick sets SendTimeoutTimerMs to the time
+            // left before the deadline, so the send timeout is measured against the clock.
             MSecTimer.Interval = 1;
             MSecTimer.AutoReset = true;
             MSecTimer.Enabled = true;
@@ -413,7 +414,7 @@ namespace Flex_Programmer
             int tryCount = 20;
 
             // wait 10 sec for a response
-            while (tone == TONE.NONE && tryCount-- > 0)
+            while ((tone == TONE.NONE || tone == TONE.LISTENING) && tryCount-- > 0)
             {
                 sendDTMF("1", true);
                 Thread.Sleep(500);
@@ -517,6 +518,7 @@ namespace Flex_Programmer
             // Restarts the send countdown; the timer marks the send as TIMEOUT if the complete
             // callback has not arrived when it reaches zero.
             SendTimeoutTimerMs = SendTimeoutMs;
+            SendDeadlineTick = Environment.TickCount + SendTimeoutMs;
             if (listen)
             {
                 if (success)
@@ -582,7 +584,7 @@ namespace Flex_Programmer
                 sendDTMF(CPC.makeCPCPackage("C09*993#", true), false);
                 // Gathering stops after 30 digits or at the digit 'D'.
                 listenForDtmf(30, "D");
-                m_currentcall.GatherDigitsEx(31, "D");
+                m_currentcall.GatherDigitsEx(30, "D");
                 
                 return true;
             }
@@ -626,9 +628,9 @@ namespace Flex_Programmer
         {
             if (SendTimeoutTimerMs > 0)
             {
-                // One tick per millisecond; at zero a send that is still in progress is marked as
-                // timed out.
-                SendTimeoutTimerMs--;
+                // Each tick recomputes the time left from the clock; at zero a send that is still
+                // in progress is marked as timed out.
+                SendTimeoutTimerMs = Math.Max(0, SendDeadlineTick - Environment.TickCount);
             }
             else if (this.dtmf_send_status == DTMF_SEND_STATUS.SENDING)
             {
