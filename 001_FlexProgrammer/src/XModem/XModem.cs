@@ -113,7 +113,7 @@ namespace XModem
                         started = true;
                         // A repeat of the previous block is acknowledged but not stored, so the
                         // data is not duplicated when the sender missed our ACK.
-                        if (xbuff[1] == packno - 1) {
+                        if (xbuff[1] == (byte)(packno - 1)) {
                             this.writeByte(ACK);  // We got this packet already. Flex didn't get our ACK
                         } else {
                             int j;
