@@ -627,15 +627,13 @@ namespace Flex_Programmer
                 {
                     if (logseq == null)
                         break;
-                    // Peeks at a record and then steps back 16 bytes, so the position never moves
-                    // forward. Unless the first record is a 0xFF type, this loop never ends.
+                    // Reads records until the 0xFF end marker or the end of the stream.
                     peekseq = reader.ReadBytes(16);
-                    reader.BaseStream.Position = reader.BaseStream.Position - 16;
                     // logseq is still the zero buffer here, so start is always 0.
                     start = logseq[0];
                     start = (ushort)(start << 8);
                     start |= logseq[1];
-                } while ((peekseq != null) && (peekseq[5] != 0xff));
+                } while ((peekseq != null) && (peekseq.Length == 16) && (peekseq[5] != 0xff));
 
                 reader.BaseStream.Position = 0;
                 do
@@ -643,9 +641,10 @@ namespace Flex_Programmer
                     if (logseq == null)
                         break;
                     peekseq = reader.ReadBytes(16);
-                    reader.BaseStream.Position = reader.BaseStream.Position - 16;
+                    if ((peekseq.Length == 16) && (peekseq[5] != 0xff))
+                        logseq = peekseq;
 
-                } while ((peekseq != null) && (peekseq[5] != 0xff));
+                } while ((peekseq != null) && (peekseq.Length == 16) && (peekseq[5] != 0xff));
                 reader.BaseStream.Position = 0;
 
                 if (logseq == null)
@@ -677,8 +676,8 @@ namespace Flex_Programmer
                     seq = logseq[0];
                     seq = (ushort)(seq << 8);
                     seq = (ushort)(seq | logseq[1]);
-                    // Only records below logstart are listed. logstart comes from the zeroed
-                    // buffer and is 0, so no record meets this test.
+                    // Only records below logstart are listed. logstart is the sequence number of
+                    // the last record before the 0xFF end marker.
                     if ((testmsg != 0xff) && (logstart > seq))
                     {
                         convertedStream.Write(seq);
