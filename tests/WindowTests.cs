@@ -7,6 +7,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Flex_Programmer.Calls;
 using Flex_Programmer.GUI;
+using Flex_Programmer.Helpers;
 using Flex_Programmer.Properties;
 using Xunit;
 
@@ -211,11 +212,13 @@ namespace Tests
             log[32 + 6] = 5;                           // ENTER_PROGMODE
             File.WriteAllBytes(input, log);
 
+            File.WriteAllText(output, new string('~', 5000));
             Get<TextBox>("textBoxInputFile").Text = input;
             Get<TextBox>("textBoxOutputFile").Text = output;
             Click("buttonTranslate_Click");
             string text = File.ReadAllText(output);
             Assert.Contains("SEQ    UPTIME", text);
+            Assert.DoesNotContain("~", text);
             Assert.Contains("7  ", text);
 
             dialogsSeen.Clear();
@@ -298,6 +301,14 @@ namespace Tests
             string path = Get<TextBox>("textBoxFileReadLog").Text;
             Assert.Equal(Path.GetTempPath().TrimEnd('/'), Path.GetDirectoryName(path));
             Settings.Default.Reload();
+
+            // A log read into an existing, longer file replaces it: header and log only.
+            File.WriteAllBytes(path, new byte[500]);
+            TapiexSingleton.TModemInstance.toGUIEventQueue.TryAdd(
+                new ToGuiEvent(GUIEVENTTYPE.LOG_FINISHED) { filePath = path, data = new byte[32] });
+            Pump(1000);
+            Assert.Equal(48, new FileInfo(path).Length);
+            File.Delete(path);
         }
     }
 }
