@@ -5,7 +5,7 @@
 # missing. Needs root for the links in /dev.
 set -e
 cd "$(dirname "$0")"
-if [ ! -f 001_FlexProgrammer/bin/Debug/net48/Flex_Programmer.exe ] || [ ! -f stubs/FlexSim/bin/Debug/net48/FlexSim.exe ]; then
+if [ ! -f Flex_Programmer/bin/Debug/net48/Flex_Programmer.exe ] || [ ! -f stubs/FlexSim/bin/Debug/net48/FlexSim.exe ]; then
   dotnet build stubs/FlexSim/FlexSim.csproj
 fi
-exec bash stubs/up mono 001_FlexProgrammer/bin/Debug/net48/Flex_Programmer.exe "$@"
+exec bash stubs/up mono Flex_Programmer/bin/Debug/net48/Flex_Programmer.exe "$@"
