@@ -510,7 +510,7 @@ namespace Flex_Programmer
                                 {
                                     case TapiexModem.DTMF_REC_STATUS.RECEIVED:
                                         {
-                                            string tmp_str = (string)tmodem.ReceivedDtmf.Clone();
+                                            string tmp_str = tmodem.ReceivedDtmf;
                                             bool got_cpc = CPC.checkCPCPackage(ref tmp_str);
 
                                             // A reply only counts if it passes
@@ -707,7 +707,7 @@ namespace Flex_Programmer
                                         switch (tmodem.dtmf_rec_status)
                                         {
                                             case TapiexModem.DTMF_REC_STATUS.RECEIVED:
-                                                string tmp_str = (string)tmodem.ReceivedDtmf.Clone();
+                                                string tmp_str = tmodem.ReceivedDtmf;
                                                 bool got_cpc = CPC.checkCPCPackage(ref tmp_str);
 
                                                 // A valid package containing "011" acknowledges the
@@ -792,7 +792,7 @@ namespace Flex_Programmer
                                         switch (tmodem.dtmf_rec_status)
                                         {
                                             case TapiexModem.DTMF_REC_STATUS.RECEIVED:
-                                                string tmp_str = (string)tmodem.ReceivedDtmf.Clone();
+                                                string tmp_str = tmodem.ReceivedDtmf;
                                                 bool got_cpc = CPC.checkCPCPackage(ref tmp_str);
 
                                                 // A package containing "09" is a data chunk. It is

@@ -557,9 +557,7 @@ namespace Flex_Programmer.Calls
                                     continue;
                                 }
 
-                                // Clone of a string returns the same instance; strings cannot
-                                // change, so this is a plain copy of the reference.
-                                cpcStringAfterCheck = (string)gotDigits.Clone();
+                                cpcStringAfterCheck = gotDigits;
 
                                 cpcResult = CPC.checkCPCPackage(ref cpcStringAfterCheck, true);
                                 Match m = uidRegex.Match(cpcStringAfterCheck);
@@ -660,7 +658,7 @@ namespace Flex_Programmer.Calls
                                     continue;
                                 }
 
-                                cpcStringAfterCheck = (string)gotDigits.Clone();
+                                cpcStringAfterCheck = gotDigits;
                                 cpcResult = CPC.checkCPCPackage(ref cpcStringAfterCheck, checkIfCPCResultIsFormattedLikeProgSeq: false);
 
                                 if (cpcStringAfterCheck == CPC.ACK)
@@ -699,7 +697,7 @@ namespace Flex_Programmer.Calls
 
                             if (dtmfStopreason != DTMFSTOPREASON.FIRST_DIGIT_TIMEOUT)
                             {
-                                cpcStringAfterCheck = (string)gotDigits.Clone();
+                                cpcStringAfterCheck = gotDigits;
                                 if (CPC.checkCPCPackage(ref cpcStringAfterCheck, true))
                                 {
                                     log.Info("READ of VERIFY, got: " + cpcStringAfterCheck);

@@ -927,7 +927,7 @@ namespace Flex_Programmer.Calls
 				case _callState.GETTING_SW_VERSION:
 					{
 						Regex regxSwVersionGroups = new Regex(@"08\*991(\d)\*(\d+)\*(\d+)\*(\d+)");
-						string copyOfReceivedStuff = (string)tapiexevent.gatheredDigits.Clone();
+						string copyOfReceivedStuff = tapiexevent.gatheredDigits;
 						bool cpcOK = CPC.checkCPCPackage(ref copyOfReceivedStuff);
 						Match regexResult = regxSwVersionGroups.Match(copyOfReceivedStuff);
 						// Set before validation so a later failure has the raw digits to report
@@ -991,7 +991,7 @@ namespace Flex_Programmer.Calls
 					}
 				case _callState.GET_UID:
 					{
-						string copyOfReceivedStuff = (string)tapiexevent.gatheredDigits.Clone();
+						string copyOfReceivedStuff = tapiexevent.gatheredDigits;
 						bool cpcOK = CPC.checkCPCPackage(ref copyOfReceivedStuff);
 						Match regexResult = uidRegex.Match(copyOfReceivedStuff);
 						if (cpcOK && regexResult.Success)
@@ -1095,7 +1095,7 @@ namespace Flex_Programmer.Calls
 				case _callState.READ_CONFIG:
 				case _callState.VERIFY_CONFIG:
 					{
-						string copyOfReceivedStuff = (string)tapiexevent.gatheredDigits.Clone();
+						string copyOfReceivedStuff = tapiexevent.gatheredDigits;
 						// myJustTimeOut is reset here, but this method never reads it.
 						myJustTimeOut = 5;
 						bool cpcOK = CPC.checkCPCPackage(ref copyOfReceivedStuff);

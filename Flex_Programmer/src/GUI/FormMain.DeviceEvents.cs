@@ -765,8 +765,8 @@ namespace Flex_Programmer.GUI
       {
         if (sequences[i] != null && sequences[i + 1] != null && sequences[i].Length < sequences[i + 1].Length)
         {
-          temp = (string)sequences[i].Clone();
-          sequences[i] = (string)sequences[i + 1].Clone();
+          temp = sequences[i];
+          sequences[i] = sequences[i + 1];
           sequences[i + 1] = temp;
           somethingHappened = false;
         }
