@@ -549,33 +549,33 @@ namespace Flex_Programmer.GUI
         return;
       }
 
-      foreach (string temp2 in current_key.GetSubKeyNames())
+      foreach (string subKeyName in current_key.GetSubKeyNames())
       {
-        RegistryKey temp1 = null;
+        RegistryKey subKey = null;
         try
         {
-          temp1 = current_key.OpenSubKey(temp2);
+          subKey = current_key.OpenSubKey(subKeyName);
         }
         catch
         {
         }
 
-        if (temp1 != null)
+        if (subKey != null)
         {
           try
           {
-            string temp0 = (string)temp1.GetValue("FriendlyName");
-            if (temp0 != null && temp0.Contains("(COM"))
+            string friendlyName = (string)subKey.GetValue("FriendlyName");
+            if (friendlyName != null && friendlyName.Contains("(COM"))
             {
               CLineDevice curDevice = new CLineDevice();
-              curDevice.m_Name = temp0;
+              curDevice.m_Name = friendlyName;
               FriendlyComportList.Add(curDevice);
             }
           }
           catch
           {
           }
-          getFriendlyNamesForCOM(temp1);
+          getFriendlyNamesForCOM(subKey);
         }
       }
     }
@@ -584,7 +584,7 @@ namespace Flex_Programmer.GUI
     {
       log.Debug("updatePortList");
       // DTMF mode lists only modems that report connected. Other modes list friendly COM names
-      // whose text contains a port that is currently present.
+      // that hold a port that is currently present in parentheses, as in "(COM10)".
       if (this.radioButtonDtmf.Checked)
       {
         comboBoxSerialPort.Items.Clear();
@@ -619,16 +619,16 @@ namespace Flex_Programmer.GUI
         }
         getFriendlyNamesForCOM(key);
         comboBoxSerialPort.Items.Clear();
-        string[] temp1 = SerialPort.GetPortNames();
-        foreach (String temp in temp1)
+        string[] portNames = SerialPort.GetPortNames();
+        foreach (String portName in portNames)
         {
-          foreach (var cldTemp in FriendlyComportList)
+          foreach (var comDevice in FriendlyComportList)
           {
-            if (cldTemp.m_Name.Contains("(" + temp + ")"))
+            if (comDevice.m_Name.Contains("(" + portName + ")"))
             {
-              cldTemp.connected = true;
-              cldTemp.m_Com = temp;
-              comboBoxSerialPort.Items.Add(cldTemp.m_Name);
+              comDevice.connected = true;
+              comDevice.m_Com = portName;
+              comboBoxSerialPort.Items.Add(comDevice.m_Name);
             }
           }
         }
