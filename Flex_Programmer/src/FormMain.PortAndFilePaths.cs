@@ -59,13 +59,16 @@ namespace Flex_Programmer
         }
 
         /// <summary>
-        /// Clearing and refilling the list also raises this, so the saved port may be overwritten
-        /// during a rebuild.
+        /// Clearing and refilling the list also raises this; during a rebuild the semaphore is
+        /// cleared, so the saved port is kept.
         /// </summary>
         private void comboBoxSerialPort_SelectedIndexChanged(object sender, EventArgs e)
         {
-            AppSettings.Serialport = (string)comboBoxSerialPort.SelectedItem;
-            AppSettings.Save();
+            if (hspSemaphore)
+            {
+                AppSettings.Serialport = (string)comboBoxSerialPort.SelectedItem;
+                AppSettings.Save();
+            }
         }
 
         private void buttonBrowseSWFilepath_Click(object sender, EventArgs e)
