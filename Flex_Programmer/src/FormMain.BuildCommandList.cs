@@ -595,7 +595,7 @@ namespace Flex_Programmer
                 cMDList += "#410#\r\n";
             }
 
-            if (checkBoxDeleteMsg1.CheckState == CheckState.Checked)
+            if (checkBoxDeleteMsg2.CheckState == CheckState.Checked)
             {
                 cMDList += "#420#\r\n";
             }
