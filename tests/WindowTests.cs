@@ -156,6 +156,13 @@ namespace Tests
             Assert.Equal(Resources.cb4, Get<ComboBox>("mycomboBoxRingSignalsBeforeAnswer").Text);
             Assert.Equal(Resources.cbAckmodeSpecRec, Get<ComboBox>("mycomboBoxAlarmAcknowledge").Text);
             Assert.Equal(new[] { true, false, false, true }, noAck.Take(4).Select(c => c.Checked));
+
+            // The bare active form of inputs 2 and 3 is NO with speech alarm.
+            Call("FlexProgSeqToControls", true, false, "*021#\r\n*022#\r\n*000#\r\n");
+            Assert.Equal(Resources.cbAlarmTypeNO + Resources.cbSpeechAlarm,
+                Get<ComboBox>("mycomboBoxAlarmType2").Text + Get<ComboBox>("mycomboBoxAlarmFunction2").Text);
+            Assert.Equal(Resources.cbAlarmTypeNO + Resources.cbSpeechAlarm,
+                Get<ComboBox>("mycomboBoxAlarmType3").Text + Get<ComboBox>("mycomboBoxAlarmFunction3").Text);
         }
 
         /// <summary>

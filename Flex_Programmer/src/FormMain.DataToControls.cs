@@ -107,6 +107,8 @@ namespace Flex_Programmer
                             if (!command.Contains("#021#"))
                             {
                                 //must be #021*0*852#
+                                // The bare "*021#" carries no data and reads as "*021*0*0#".
+                                if (command == "*021#") command = "*021*0*0#";
                                 FileLogger.logToFile(command +" "+ command.Substring(5, 1), FileLogger.LOGTYPE.INFO);
                                 // The character at index 5 is the first value after "*021*". '0'
                                 // means NO, and every other digit means NC. Index 7 is the second
@@ -152,6 +154,7 @@ namespace Flex_Programmer
                         case "022":
                             if (!command.Contains("#022#")) // if not, must be *022*0*0#, i.e.same as 2
                             {
+                                if (command == "*022#") command = "*022*0*0#";
                                 if (command.Substring(5, 1) == "0")
                                 {
                                     mycomboBoxAlarmType3.VerifyOrSetData(verify, Resources.cbAlarmTypeNO);

@@ -365,14 +365,14 @@ namespace Flex_Programmer.GUI
                         case "021":   // Alarm Type + Function 2    {*|#}021{#|*}|*021*{23}*{0|1|2|3|4}#   
 
 
-                            // The bare "*021#" form also falls into the else branch. It reads
-                            // index 5 and 7, which lie past the end of that short command and
-                            // throw, and the catch block logs the exception.
+                            // The bare "*021#" form carries no data and reads as "*021*0*0#" (NO,
+                            // speech alarm), as "*020#" goes with "*020*0*0#".
                             if (thiscommand.Contains("#021#"))
                                 this.mycomboBoxAlarmType2.VerifyOrSetData(verify, Flex_Programmer.Properties.Resources.cbDeactivated, isLoaded);
 
                             else
                             {
+                                if (thiscommand == "*021#") thiscommand = "*021*0*0#";
                                 // Digit '0' at index 5 means NO. Every other digit is treated as
                                 // NC.
                                 if (thiscommand[5].ToString() == "0")
@@ -421,6 +421,7 @@ namespace Flex_Programmer.GUI
 
                             else
                             {
+                                if (thiscommand == "*022#") thiscommand = "*022*0*0#";
                                 if (thiscommand[5].ToString() == "0")
                                     this.mycomboBoxAlarmType3.VerifyOrSetData(verify, Flex_Programmer.Properties.Resources.cbAlarmTypeNO, isLoaded);
                                 else
