@@ -91,9 +91,12 @@ namespace Tests
         {
             using (UnitLine line = Connect(tapi))
             {
-                string verified = UnitOverSerialTests.WriteAndVerify(line, "*050*2#\r\n*001*0705551234#\r\n*000#\r\n");
+                string verified = UnitOverSerialTests.WriteAndVerify(line, "*050*2#\r\n*002*0705 551234#\r\n*001*0705551234#\r\n*000#\r\n");
                 Assert.Contains("*001*0705551234#\r\n", verified);
                 Assert.Contains("*050*2#\r\n", verified);
+                // A line that cannot travel as DTMF counts as a sequence that got no ack.
+                ToGuiEvent written = line.Events.Last(e => e.guiEventType == GUIEVENTTYPE.WRITE_FINISHED);
+                Assert.Equal(written.numberOfAcks + 1, written.numberOfSequences);
             }
         }
     }

@@ -805,10 +805,11 @@ namespace Flex_Programmer.Calls
         }
 
         /// <summary>
-        /// Dequeues until it finds a non-blank line and wraps it as a "C08" CPC package, counting
-        /// it in numSeqToSend. Blank lines and lines that makeCPCPackage rejects are skipped
-        /// without notice. Dequeue on an empty queue throws InvalidOperationException, which is
-        /// taken to mean no sequences are left.
+        /// Dequeues until it finds a non-blank line and wraps it as a "C08" CPC package. Every
+        /// non-blank line counts in numSeqToSend; blank lines and lines that makeCPCPackage
+        /// rejects are skipped, so a rejected line shows as one sequence without an ack. Dequeue
+        /// on an empty queue throws InvalidOperationException, which is taken to mean no
+        /// sequences are left.
         /// </summary>
         private string formatAndReturnNextProgSequence()
         {
@@ -821,10 +822,10 @@ namespace Flex_Programmer.Calls
 
                     if (!string.IsNullOrWhiteSpace(sequence))
                     {
+                        numSeqToSend++;
                         try
                         {
                             sequence = CPC.makeCPCPackage("C08" + sequence, true);
-                            numSeqToSend++;
                             break;
                         }
                         catch { }

@@ -200,7 +200,8 @@ namespace Flex_Programmer.Calls
 		/// Skips blank lines and lines that CPC cannot package, and sends the first usable one as a
 		/// C08 package. Returns false once the queue is empty: Dequeue then throws
 		/// InvalidOperationException, and this is how a write learns that everything has been sent.
-		/// numSeqToSend counts only sequences that were actually sent.
+		/// numSeqToSend counts every non-blank line, so a line that CPC cannot package shows as one
+		/// sequence without an ack.
 		/// </summary>
 		private bool formatAndSendNextProgSequence()
 		{
@@ -215,6 +216,7 @@ namespace Flex_Programmer.Calls
 					progstring = myProgSequences.Dequeue();
 					if (!string.IsNullOrWhiteSpace(progstring))
 					{
+						numSeqToSend++;
 						try
 						{
 							progstring = CPC.makeCPCPackage("C08" + progstring);
@@ -228,8 +230,6 @@ namespace Flex_Programmer.Calls
 				}
 
 				log.Debug("formatAndSendNextProgSequence() New sequence " + progstring);
-
-				numSeqToSend++;
 
 				myDTMFSendRec.enQueueDTMFTask(progstring);
 				myDTMFSendRec.ListenForDTMF(MAX_TRIES, "D");
